@@ -1,0 +1,910 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System;
+using System.Collections;
+using UnityStandardAssets.ImageEffects;
+using UnityEngine.Analytics;
+using System.Collections.Generic;
+
+public partial class GameLogic : MonoBehaviour
+{
+
+    void Update()
+    {
+
+        bool destroType = false;
+
+        if (Input.GetAxis("Mouse ScrollWheel") > 0f) // forward
+        {
+            // A forward scroll gives a positive axis, so subtracting its negation raises the fog
+            // start. For example, an axis of 0.1 moves it by +3.
+            RenderSettings.fogStartDistance -= -Input.GetAxis("Mouse ScrollWheel") * 30;
+            // The fog start is kept between -444 and -44 whatever the scroll speed.
+            RenderSettings.fogStartDistance = Mathf.Clamp(RenderSettings.fogStartDistance, -444f, -44f);
+            Debug.Log("kółko do góry " + Input.GetAxis("Mouse ScrollWheel"));
+        }
+
+        if (Input.GetAxis("Mouse ScrollWheel") < 0f) // backward
+        {
+            // A backward scroll gives a negative axis, so adding it lowers the fog start by 30
+            // times the axis.
+            RenderSettings.fogStartDistance += Input.GetAxis("Mouse ScrollWheel") * 30;
+            RenderSettings.fogStartDistance = Mathf.Clamp(RenderSettings.fogStartDistance, -444f, -44f);
+            Debug.Log("kółko w dół " + Input.GetAxis("Mouse ScrollWheel"));
+        }
+
+
+
+        // Escape opens or closes the menu only when no popup, tutorial, panorama or quick
+        // instruction is up. The branches below each close one specific overlay instead.
+        if (Input.GetKeyUp(KeyCode.Escape) && (!isTraveling) && (!tutorialMode) && (languageRotated == 0) && (resetPopupRotated == 0) && (creditsRotated == 0) && (!distractionFree) && (!quickInstruction))
+        {
+            ToggleShowMenu();
+        }
+
+        if (Input.GetKeyUp(KeyCode.Escape) && (!isTraveling) && (creditsRotated == 1))
+        {
+            ToggleShowCredits();
+        }
+
+        if (Input.GetKeyUp(KeyCode.Escape) && (!isTraveling) && (languageRotated == 1))
+        {
+            ToggleShowLanguage();
+        }
+
+        if (Input.GetKeyUp(KeyCode.Escape) && (!isTraveling) && (resetPopupRotated == 1))
+        {
+            ToggleShowReset();
+        }
+
+        if (Input.GetKeyUp(KeyCode.Escape) && (!isTraveling) && (hardModeTutorialshowed == 1))
+        {
+            StartCoroutine("DeactivateHardmodePopup");
+        }
+
+        if (Input.GetKeyUp(KeyCode.Escape) && (!isTraveling) && (quickInstruction))
+        {
+            ToggleShowQuickInstructions();
+        }
+
+        if (Input.GetKeyUp(KeyCode.Escape) && (!isTraveling) && (distractionFree))
+        {
+            ToggleDistractionFree();
+
+        }
+        //ZOOM distraction free
+
+        //ON MOBILE ZOOM INN
+        if ((Input.touchCount == 2) && (distractionFree))
+        {
+            touchSingleEnabled = false;
+            Touch touchZero = Input.GetTouch(0);
+            Touch touchOne = Input.GetTouch(1);
+
+            // The previous frame's finger positions are rebuilt by subtracting this frame's
+            // movement.
+            Vector2 lastTouchZeroPos = touchZero.position - touchZero.deltaPosition;
+            Vector2 lastTouchOnePos = touchOne.position - touchOne.deltaPosition;
+
+            float lastPinchDistance = (lastTouchZeroPos - lastTouchOnePos).magnitude;
+            float currPinchDistance = (touchZero.position - touchOne.position).magnitude;
+
+            // This is positive when the fingers move together, which widens the field of view and
+            // zooms out.
+            float pinchDelta = lastPinchDistance - currPinchDistance;
+
+            // Any per-frame change larger than 1.5 is capped at 0.9. Smaller changes, up to 1.5
+            // either way, pass unchanged.
+            if (pinchDelta > 0 && pinchDelta > 1.5f)
+            {
+                pinchDelta = 0.9f;
+            }
+
+            if (pinchDelta < 0 && pinchDelta < -1.5f)
+            {
+                pinchDelta = -0.9f;
+            }
+
+            Camera.main.fieldOfView += pinchDelta;
+
+            // The panorama field of view stays within 30 to 34.1. The value 34.1 is the fully
+            // zoomed-out view that other checks compare against.
+            if (Camera.main.fieldOfView > 34.1f)
+            {
+                Camera.main.fieldOfView = 34.1f;
+            }
+
+            if (Camera.main.fieldOfView < 30)
+            {
+                Camera.main.fieldOfView = 30;
+            }
+
+            camTFZoomOffsetY = Camera.main.transform.rotation.eulerAngles.y;
+
+            // The allowed look-around shrinks to nothing at full zoom-out. At 34.1, rotationX is
+            // pinned to -1.11 and rotationY to 0. At 30, the margin is 0.4 × 4.1 = 1.64, so X may
+            // range over -2.75 to 0.53 and Y over ±1.64.
+            rotationX = Mathf.Clamp(rotationX, -1.11f - (0.4f * (34.1f - Camera.main.fieldOfView)), -1.11f + (0.4f * (34.1f - Camera.main.fieldOfView)));
+            rotationY = Mathf.Clamp(rotationY, -(0.4f * (34.1f - Camera.main.fieldOfView)), (0.4f * (34.1f - Camera.main.fieldOfView)));
+
+            Camera.main.transform.rotation = Quaternion.Euler(new Vector3(rotationX, rotationY, 0));
+
+            // Single-finger look-around stays off from the start of a pinch until one of the pinch
+            // fingers lifts.
+            if (touchZero.phase == TouchPhase.Ended || touchOne.phase == TouchPhase.Ended)
+            {
+                touchSingleEnabled = true;
+            }
+
+        }
+
+
+
+        if ((Input.touchCount > 2) && (distractionFree) && (!zoomExitMode))
+        {
+            // A three-finger hue swipe works only when fully zoomed out. The exact comparison
+            // holds because the field of view is set to exactly 34.1 by the clamp.
+            if ((Input.GetTouch(0).deltaPosition.y < -2) && (Camera.main.fieldOfView == 34.1f))
+            {
+                Color.RGBToHSV(presentBcgColor, out tempHue, out tempSat, out tempBri);
+
+                if (tempHue <= 0.96f)
+                {
+                    // A drag with a y delta of -8 shifts the hue by -0.02. Any hue above 0.96
+                    // wraps to 0.
+                    tempHue += Input.GetTouch(0).deltaPosition.y / 400;
+                }
+
+                if (tempHue > 0.96f)
+                {
+                    tempHue = 0;
+                }
+
+
+                GOBcgGradientSky.GetComponent<UnityEngine.UI.Image>().color = Color.HSVToRGB(tempHue, tempSat, tempBri);
+            }
+
+            else if ((Input.GetTouch(0).deltaPosition.y > 2) && (Camera.main.fieldOfView == 34.1f))
+            {
+                // This branch reuses the hue left from earlier rather than re-reading
+                // presentBcgColor. A hue at or below 0.05 wraps to 1.
+                if (tempHue > 0.05f)
+                {
+                    tempHue -= Input.GetTouch(0).deltaPosition.y / 400;
+                }
+
+                if (tempHue <= 0.05f)
+                {
+                    tempHue = 1;
+                }
+
+
+
+                GOBcgGradientSky.GetComponent<UnityEngine.UI.Image>().color = Color.HSVToRGB(tempHue, tempSat, tempBri);
+            }
+        }
+
+
+        //ZOOM DISTRACTION FREE MODE
+        if ((Input.touchCount == 1) && (distractionFree) && (!zoomExitMode))
+        {
+            // A double tap toggles zoom. When zoomed in, the camera first turns back to its
+            // neutral tilt of -1.11, 0.
+            if (Input.GetTouch(0).tapCount == 2)
+            {
+
+                if (Camera.main.fieldOfView < 34.1f)
+                {
+                    iTween.RotateTo(Camera.main.gameObject, iTween.Hash("rotation", new Vector3(-1.11f, 0f, 0f), "time", 0.5f, "easeType", "easeOutCubic"));
+                    StartCoroutine("UpdateFovZoomOut");
+                }
+
+                else
+                {
+                    StartCoroutine("UpdateFovZoomIn");
+                }
+            }
+        }
+
+        // Look-around is skipped while a pinch holds touchSingleEnabled false.
+        if ((Input.touchCount == 1) && (distractionFree) && (!zoomExitMode) && (touchSingleEnabled))
+        {
+
+            //ON MOBILE LOOK AROUND
+
+
+            destroType = true;
+            // The gyro is off while a finger drags and comes back on when the touch ends, so the
+            // two don't fight over the camera.
+            gyro.enabled = false;
+
+            //ZOOM UI ICON/ZOOM MODE INDICATOR HIDE symbol
+            if (Input.GetTouch(0).phase == TouchPhase.Began)
+            {
+                GOButtonTakeScreenshot.transform.Find("ScreenshotIcon").GetComponent<UnityEngine.UI.Image>().CrossFadeAlpha(0.1f, 0.15f, false);
+
+            }
+
+
+            //ZOOM UI ICON/ZOOM MODE INDICATOR SHOW symbol
+            if (Input.GetTouch(0).phase == TouchPhase.Ended)
+            {
+                gyro.enabled = true;
+                GOButtonTakeScreenshot.transform.Find("ScreenshotIcon").GetComponent<UnityEngine.UI.Image>().CrossFadeAlpha(1f, 0.25f, false);
+
+                // After a force-touch zoom, the drag angles are seeded from the zoomed view so the
+                // next drag doesn't snap back. X takes cameraOffsetY because that value was
+                // written to the pitch axis.
+                if (justForceTouched)
+                {
+                    rotationX = cameraOffsetY;
+                    rotationY = cameraOffsetX;
+                }
+
+            }
+
+            //ZOOM/PRESSURE
+
+            if ((Input.GetTouch(0).pressure > 2.1f) && (Input.touchCount == 1))
+            {
+                // Pressure above 2.1 marks a force touch. The flag stays set until shortly after
+                // the finger lifts.
+                justForceTouched = true;
+            }
+
+            if (Input.touchCount == 1)
+            {
+
+                if (Input.GetTouch(0).phase == TouchPhase.Moved)
+                {
+                    if ((Input.GetTouch(0).pressure < 2.1f) && (!justForceTouched))
+                    {
+                        // Each pixel of drag turns the camera 0.03 degrees. Vertical drag changes
+                        // pitch and horizontal drag turns yaw the opposite way. Both are clamped
+                        // by zoom as in the pinch case.
+                        rotationX += 0.03f * Input.GetTouch(0).deltaPosition.y;
+                        rotationX = Mathf.Clamp(rotationX, -1.11f - (0.4f * (34.1f - Camera.main.fieldOfView)), -1.11f + (0.4f * (34.1f - Camera.main.fieldOfView)));
+
+                        rotationY += (-0.03f) * Input.GetTouch(0).deltaPosition.x;
+                        rotationY = Mathf.Clamp(rotationY, -(0.4f * (34.1f - Camera.main.fieldOfView)), (0.4f * (34.1f - Camera.main.fieldOfView)));
+
+                        Camera.main.transform.eulerAngles = new Vector3(rotationX, rotationY, 0);
+
+                        
+                    }
+
+                    else if (Input.GetTouch(0).pressure > 2.1f)
+                    {
+
+                      
+                            // The pressure ratio from 0 to 1 maps to a screen offset factor from 2
+                            // to 27. For example, a ratio of 0.4 gives 12.
+                            zoomScreenOffsetX = (25) * (Input.GetTouch(0).pressure / Input.GetTouch(0).maximumPossiblePressure) + 2;
+                            zoomScreenOffsetY = (25) * (Input.GetTouch(0).pressure / Input.GetTouch(0).maximumPossiblePressure) + 2;
+
+
+                        screenXpos = Camera.main.ScreenToViewportPoint(Input.mousePosition).x;
+                        screenYpos = Camera.main.ScreenToViewportPoint(Input.mousePosition).y;
+
+                        // Pressure zooms the field of view from 34.1 down to 9.1 at maximum
+                        // pressure. A ratio of 0.4 gives 24.1.
+                        Camera.main.fieldOfView = 34.1f - ((25) * (Input.GetTouch(0).pressure / Input.GetTouch(0).maximumPossiblePressure));
+
+
+
+
+                        if (screenXpos <= 0.5f)
+                        {
+                            // Both x branches work out to 0.5 + (x − 0.5) × offset. For example, x
+                            // = 0.7 with an offset of 12 gives a yaw of 2.9.
+                            cameraOffsetX = 0.5f - ((screenXpos - 0.5f) * (-(zoomScreenOffsetX)));
+                        }
+
+                        if (screenXpos > 0.5f)
+                        {
+                            cameraOffsetX = 0.5f + ((screenXpos - 0.5f) * (zoomScreenOffsetX));
+                        }
+
+                        if (screenYpos <= 0.5f)
+                        {
+                            // Below mid-screen the pitch is 0.5 − (y − 0.5) × offset − 1.11. For
+                            // example, y = 0.3 with an offset of 12 gives 1.79. Above mid-screen
+                            // the formula starts from 1.0 instead of 0.5.
+                            cameraOffsetY = 0.5f + ((screenYpos - 0.5f) * (-zoomScreenOffsetY)) - 1.11f;
+                        }
+
+                        if (screenYpos > 0.5f)
+                        {
+                            cameraOffsetY = (1.0f - (screenYpos - 0.5f) * zoomScreenOffsetY) - 1.11f;
+                        }
+
+                        Camera.main.transform.eulerAngles = new Vector3(cameraOffsetY, cameraOffsetX, 0);
+
+                    }
+                }
+
+            }
+
+            if (justForceTouched)
+            {
+                if (Input.GetTouch(0).phase == TouchPhase.Ended)
+                {
+                    // The flag is cleared 0.1 s after lift, so the release frame is not treated as
+                    // a normal drag.
+                    StartCoroutine("SetjustForceTouchedFalse");
+                }
+            }
+        }
+
+
+        // UIRings swipe menu
+        if ((Input.touchCount > 0) && (!distractionFree) && (!isTraveling) && (!tutorialMode))
+        {
+
+            // All touches share one swipe state, so a new touch restarts the timing and start
+            // point.
+            foreach (Touch touch in Input.touches)
+            {
+                switch (touch.phase)
+                {
+                    case TouchPhase.Began:
+                        isSwipe = true;
+                        fingerStartTime = Time.time;
+                        fingerStartPos = touch.position;
+                        break;
+
+                    case TouchPhase.Canceled:
+                        isSwipe = false;
+                        break;
+
+                    case TouchPhase.Ended:
+                        float gestureTime = Time.time - fingerStartTime;
+
+                        float gestureDist = (touch.position - fingerStartPos).magnitude;
+
+                        // A swipe counts only if it is faster than maxSwipeTime and longer than
+                        // minSwipeDist.
+                        if (isSwipe && gestureTime < maxSwipeTime && gestureDist > minSwipeDist)
+                        {
+                            Vector2 direction = touch.position - fingerStartPos;
+                            Vector2 swipeType = Vector2.zero;
+
+                            // The larger axis of movement decides whether the swipe is horizontal
+                            // or vertical.
+                            if (Mathf.Abs(direction.x) > Mathf.Abs(direction.y))
+                            {
+                                swipeType = Vector2.right * Mathf.Sign(direction.x);
+                            }
+                            else
+                            {
+                                swipeType = Vector2.up * Mathf.Sign(direction.y);
+                            }
+
+                            if ((swipeType.x != 0.0f) && (swipeType.x > 0.0f))
+                            {
+
+                            }
+                            // swipe up
+                            if ((swipeType.y != 0.0f) && (swipeType.y > 0.0f))
+                            {
+
+                                // An upward swipe closes the menu only when no popup sits over it.
+                                // Open popups are closed directly here, with their flags reset at
+                                // once.
+                                if ((menuRotated == 1) && (resetPopupRotated == 0) && (creditsRotated == 0) && (languageRotated == 0))
+                                {
+
+                                    ToggleShowMenu();
+                                }
+
+                                if (creditsRotated == 1)
+                                {
+                                    StartCoroutine("DeactivateCredits");
+                                    creditsRotated = 0;
+                                }
+
+                                if (resetPopupRotated == 1)
+                                {
+                                    StartCoroutine("DeactivateReset");
+                                    resetPopupRotated = 0;
+                                }
+
+                                if (hardModeTutorialshowed == 1)
+                                {
+                                    StartCoroutine("DeactivateHardmodePopup");
+                                    hardModeTutorialshowed = 0;
+                                }
+                            }
+                            else
+                            {
+
+                            }
+                        }
+
+                        break;
+                }
+            }
+        }
+
+        //NUMERIC KEYPAD ACTION 
+        if ((Input.GetKeyUp("4")) && (moves > 0) && (FirstGame == 0) && (GOsumRingOne.GetComponent<Button>().interactable == true))
+        {
+            StartCoroutine(FeedNumberIE(1));
+
+            latestRingTouched = 1;
+        }
+
+        if ((Input.GetKeyUp("5")) && (moves > 0) && (FirstGame == 0) && (GOsumRingTwo.GetComponent<Button>().interactable == true))
+        {
+            StartCoroutine(FeedNumberIE(2));
+
+            latestRingTouched = 2;
+        }
+
+        if ((Input.GetKeyUp("2")) && (moves > 0) && (FirstGame == 0) && (GOsumRingThree.GetComponent<Button>().interactable == true))
+        {
+            StartCoroutine(FeedNumberIE(3));
+
+            latestRingTouched = 3;
+        }
+
+        if ((Input.GetKeyUp("3")) && (moves > 0) && (FirstGame == 0) && (GOsumRingFour.GetComponent<Button>().interactable == true))
+        {
+            StartCoroutine(FeedNumberIE(4));
+
+            latestRingTouched = 4;
+        }
+
+        if ((Input.GetKeyUp("1")) && (moves > 0) && (FirstGame == 0) && (GOsumRingFive.GetComponent<Button>().interactable == true))
+        {
+            StartCoroutine(FeedNumberIE(5));
+
+            latestRingTouched = 5;
+        }
+
+        if ((Input.GetKeyUp("6")) && (moves > 0) && (FirstGame == 0) && (GOsumRingSix.GetComponent<Button>().interactable == true))
+        {
+            StartCoroutine(FeedNumberIE(6));
+
+            latestRingTouched = 6;
+        }
+
+        // The panorama and quick-instruction keys work in any state.
+        if (Input.GetKeyUp("p"))
+        {
+            ToggleDistractionFree();
+        }
+
+        if (Input.GetKeyUp("h"))
+        {
+            ToggleShowQuickInstructions();
+        }
+    }
+
+
+    public IEnumerator SetjustForceTouchedFalse()
+    {
+        yield return new WaitForSeconds(0.1f);
+        justForceTouched = false;
+
+    }
+
+
+    /// <summary>
+    /// Three captures are taken 0.1 s apart. Time.time in the name keeps each file distinct.
+    /// </summary>
+    public IEnumerator ScreenshotSequence()
+    {
+        ScreenCapture.CaptureScreenshot(("iPhonePlus" + level + Time.time) + "-1" + ".png");
+
+        yield return new WaitForSeconds(0.1f);
+
+        ScreenCapture.CaptureScreenshot(("iPhonePlus" + level + Time.time) + "-2" + ".png");
+
+        yield return new WaitForSeconds(0.1f);
+
+        ScreenCapture.CaptureScreenshot(("iPhonePlus" + level + Time.time) + "-3" + ".png");
+    }
+
+
+    // UI HANDLING SCRIPTS
+    public IEnumerator AllowPressureIE()
+    {
+        // Pressure input is re-armed 0.66 s later.
+        yield return new WaitForSeconds(0.66f);
+        pressureAppliedToExit = 0;
+        pressureApplied = 0;
+    }
+
+    public IEnumerator NewGame()
+
+    {
+        // The intro runs only for a new game. Otherwise the next number is simply drawn.
+        if (isNewGame)
+        {
+
+            MakeBtnsNonInteractable();
+
+            if (Newbie == 1)
+            {
+
+                randomArraySet = 0;
+                NewbieLevels = PlayerPrefs.GetInt("newbielevels");
+                level = NewbieLevels;
+                moves = movesStart;
+                Text currentResolutionText = GOMovesCounter.GetComponent<UnityEngine.UI.Text>();
+                currentResolutionText.text = moves.ToString();
+            }
+            else
+            {
+                moves = movesStart;
+                Text currentResolutionText = GOMovesCounter.GetComponent<UnityEngine.UI.Text>();
+                currentResolutionText.text = moves.ToString();
+
+            }
+
+            Debug.Log("FirstGame");
+
+            int startNumber = 0;
+            int secondNumber = 0;
+
+            if (Newbie == 1)
+            {
+                // The first two entries of the level's array become the current and next numbers.
+                startNumber = array1[level][0];
+                secondNumber = array1[level][1];
+            }
+
+            else
+            {
+                startNumber = array1[level][0];
+                secondNumber = array1[level][1];
+            }
+
+            randomNumberNext = secondNumber;
+            randomNumber = startNumber;
+
+            Text ButtonText = GOrandomNumber.transform.Find("Text").GetComponent<UnityEngine.UI.Text>();
+            ButtonText.text = randomNumber.ToString();
+
+            Text setCounterText = GOTipWelcomeText.GetComponent<UnityEngine.UI.Text>();
+            setCounterText.text = (string.Empty);
+
+
+
+            for (int i = 0; i < array1[level].Length; i++)
+            {
+                float tempNumb = array1[level][i];
+                // Each entry is followed by a five-character separator.
+                setCounterText.text += tempNumb.ToString() + "  ∙  ";
+            }
+
+
+
+            String tempString = setCounterText.text.ToString();
+            // The trailing separator is cut off. The level array must hold at least one entry, or
+            // Substring gets a negative length.
+            tempString = tempString.Substring(0, tempString.Length - 5);
+            setCounterText.text = tempString;
+
+
+            Color.RGBToHSV(WonColors[prevRandom], out tempHue, out tempSat, out tempBri);
+
+            // Ring colours are a muted form of the theme colour, with 17% of its saturation and
+            // 78% of its brightness.
+            tempSat = tempSat * 0.17f;
+            tempBri = tempBri * 0.78f;
+
+            StartColor = Color.HSVToRGB(tempHue, tempSat, tempBri);
+
+            GOsumRingOne.GetComponent<UnityEngine.UI.Image>().color = StartColor;
+            GOsumRingTwo.GetComponent<UnityEngine.UI.Image>().color = StartColor;
+            GOsumRingThree.GetComponent<UnityEngine.UI.Image>().color = StartColor;
+            GOsumRingFour.GetComponent<UnityEngine.UI.Image>().color = StartColor;
+            GOsumRingFive.GetComponent<UnityEngine.UI.Image>().color = StartColor;
+            GOsumRingSix.GetComponent<UnityEngine.UI.Image>().color = StartColor;
+
+            GOMovesLabel.GetComponent<UnityEngine.UI.Text>().color = StartColor;
+            GONumbersLabel.GetComponent<UnityEngine.UI.Text>().color = StartColor;
+            TextMenuLabel.GetComponent<UnityEngine.UI.Text>().color = StartColor;
+
+            if (Newbie == 0)
+            {
+                GOMovesLabel.SetActive(false);
+                GONumbersLabel.SetActive(false);
+                TextMenuLabel.SetActive(false);
+            }
+
+            DefaultColor = WonColors[prevRandom];
+
+
+
+            TextScoreLabel.GetComponent<UnityEngine.UI.Text>().color = WonColors[prevRandom];
+            GOscore.GetComponent<UnityEngine.UI.Text>().color = WonColors[prevRandom];
+            GOMovesCounter.GetComponent<UnityEngine.UI.Text>().color = WonColors[prevRandom];
+
+            GOSumIndicator.GetComponent<UnityEngine.UI.Image>().color = WonColors[prevRandom];
+
+            WonColor = WonColors[prevRandom];
+
+            GOBcgGradientSky.GetComponent<UnityEngine.UI.Image>().color = WonColors[prevRandom];
+
+            // The hue swipe in the panorama starts from this colour.
+            presentBcgColor = GOBcgGradientSky.GetComponent<UnityEngine.UI.Image>().color;
+
+
+            //SetDayNightCycle
+            if (SetNight == 0)
+            {
+                RenderSettings.ambientLight = WonColors[prevRandom];
+            }
+
+            else
+            {
+                RenderSettings.ambientLight = Color.black;
+            }
+
+
+            // UI refresh (ICONS, TEXTS)
+            GOMenuButtonIcon.GetComponent<UnityEngine.UI.Image>().color = WonColors[prevRandom];
+            GOTipWelcomeText.GetComponent<UnityEngine.UI.Text>().color = WonColors[prevRandom];
+            GOPanoramaIcon.GetComponent<UnityEngine.UI.Image>().color = WonColors[prevRandom];
+            GOQInstrButtonIcon.GetComponent<UnityEngine.UI.Image>().color = WonColors[prevRandom];
+            // UI REFRESH END
+
+
+
+            //LIGHT FX REFRESH
+            RenderSettings.fogStartDistance = arrayFx[prevRandom][0];
+
+            //NUMBER COLOR REFRESH
+            ButtonText = GOrandomNumber.transform.Find("Text").GetComponent<UnityEngine.UI.Text>();
+            ButtonText.color = WonColors[prevRandom];
+
+            //LIGHT FX REFRESH
+
+            if (SetNight == 0)
+            {
+                RenderSettings.fogEndDistance = arrayFx[prevRandom][1];
+                GOLight.intensity = 1.35f;
+            }
+
+            else
+            {
+                RenderSettings.fogEndDistance = 185f;
+                GOLight.intensity = 0.45f;
+            }
+
+
+            LoadGame();
+            glowFX.intensity = arrayFx[prevRandom][2];
+
+            //light fx refresh end
+            isNewGame = false;
+
+            GOBcgIntroMask.SetActive(true);
+            StartCoroutine(BlinkGreat(1));
+
+            GOGreat.SetActive(false);
+          
+                GOTitleImage.SetActive(true);
+
+            iTween.ScaleFrom(GOTitleImage, Vector3.one * 0.75f, 4);
+
+            iTween.RotateFrom (Camera.main.gameObject, iTween.Hash ("x", -40, "time", 4, "easeType", "easeInOut"));
+
+            // Timeline: the mask fades from 1 s to 2 s and is hidden at 2 s. The title swaps for
+            // the "great" banner at 3 s, while the 4 s title and camera tweens run on.
+            yield return new WaitForSeconds(1);
+            GOBcgIntroMask.GetComponent<UnityEngine.UI.Image>().CrossFadeAlpha(0f, 1f, false);
+
+            yield return new WaitForSeconds(1);
+            GOBcgIntroMask.SetActive(false);
+
+            yield return new WaitForSeconds(1);
+
+            GOTitleImage.SetActive(false);
+            GOGreat.SetActive(true);
+            GOGreat.GetComponent<RectTransform>().localScale = Vector3.one * 1f;
+            iTween.ScaleFrom(GOGreat, Vector3.one * 0.1f, 0.75f);
+
+            Analytics.CustomEvent("New Game" , new Dictionary<string, object>
+  {
+  });
+        }
+
+        else
+        {
+            RandomNumberGenerator(level);
+
+        }
+    }
+
+    IEnumerator WaitForKeyDown()
+    {
+        // This waits only while no key is held.
+        while (!Input.anyKey)
+        {
+            yield return null;
+        }
+    }
+
+    IEnumerator WaitForAnyKeyDown()
+    {
+        // This waits for a left-button press, not for any key.
+        while (!Input.GetMouseButtonDown(0))
+        {
+            yield return null;
+        }
+    }
+
+    public void ToggleTutorial()
+    {
+        if (FirstGame == 0)
+        {
+            Tutorial testScript = GetComponent<Tutorial>();
+            testScript.StartTutorial();
+            Analytics.CustomEvent("Tutorial from menu" , new Dictionary<string, object>
+  {
+  });
+        }
+
+        else
+        {
+            FirstGame = 0;
+
+            iTween.MoveTo(GOTutorialIndicator, GOSumIndicator.transform.position, 0.1f);
+            RePlay();
+
+            Analytics.CustomEvent("Tutorial from menu" , new Dictionary<string, object>
+  {
+  });
+          
+        }
+
+
+
+
+
+
+    }
+
+    public void SkipTutorial()
+    {
+        GOSkipTutorial.SetActive(false);
+        // This stops every coroutine on this component, including intro and feed sequences.
+        StopAllCoroutines();
+        advCycle = advCycle + 1;
+    }
+
+    public void ShowcaseNumbers()
+    {
+        iTween.ScaleFrom(GOrandomNumber, Vector3.one * 0.1f, 0.64f);
+        iTween.MoveFrom(GOrandomNumber, GOTipWelcomeText.transform.position, 0.64f);
+
+        iTween.ScaleFrom(GOrandomNumberNext, Vector3.one * 0.005f, 0.64f);
+        iTween.MoveFrom(GOrandomNumberNext, GOIndicator.transform.position, 0.64f);
+
+        Text ButtonText = GOrandomNumber.transform.Find("Text").GetComponent<UnityEngine.UI.Text>();
+
+        // Once six rings are won, a blank space replaces the number.
+        if (ringsWon >= 6)
+        {
+            ButtonText.text = " ";
+        }
+
+        else
+        {
+            ButtonText.text = randomNumber.ToString();
+        }
+
+
+
+    }
+
+    public void RandomNumberGenerator(int lev)
+    {
+
+
+
+        // The previewed number becomes current before a new preview is drawn.
+        randomNumber = randomNumberNext;
+
+
+        if (Newbie == 1)
+        {
+            // On another chance, the earlier number is restored as current and the new preview
+            // must differ from it.
+            if (anotherChance == 1)
+            {
+                randomNumber = justRandomNumber;
+                do
+                {
+                    randomNumberNext = array1[level][UnityEngine.Random.Range(0, array1[level].Length)];
+
+                } while (randomNumberNext == justRandomNumber);
+
+                anotherChance = 0;
+            }
+
+            else
+            {
+                // The level array needs at least two distinct values, or these redraw loops never
+                // end.
+                do
+                {
+                    randomNumberNext = array1[level][UnityEngine.Random.Range(0, array1[level].Length)];
+
+                } while (randomNumberNext == randomNumber);
+            }
+
+
+            ShowcaseNumbers();
+            SaveGame();
+
+        }
+
+        else
+        {
+            do
+            {
+                randomNumberNext = array1[level][UnityEngine.Random.Range(0, array1[level].Length)];
+
+            } while (randomNumberNext == randomNumber);
+
+
+            ShowcaseNumbers();
+            SaveGame();
+
+
+
+        }
+    }
+
+    public void FeedNumber(int feedToRingNr)
+    {
+        // Ring buttons feed a number only on the frame the left button is released.
+        if ((feedToRingNr == 1) && (moves > 0) && (FirstGame == 0) && (Input.GetMouseButtonUp(0)))
+        {
+            StartCoroutine(FeedNumberIE(1));
+
+
+            latestRingTouched = 1;
+        }
+
+        if ((feedToRingNr == 2) && (moves > 0) && (FirstGame == 0) && (Input.GetMouseButtonUp(0)))
+        {
+            StartCoroutine(FeedNumberIE(2));
+
+            latestRingTouched = 2;
+        }
+
+        if ((feedToRingNr == 3) && (moves > 0) && (FirstGame == 0) && (Input.GetMouseButtonUp(0)))
+        {
+            StartCoroutine(FeedNumberIE(3));
+
+            latestRingTouched = 3;
+        }
+
+        if ((feedToRingNr == 4) && (moves > 0) && (FirstGame == 0) && (Input.GetMouseButtonUp(0)))
+        {
+            StartCoroutine(FeedNumberIE(4));
+
+            latestRingTouched = 4;
+        }
+
+        if ((feedToRingNr == 5) && (moves > 0) && (FirstGame == 0) && (Input.GetMouseButtonUp(0)))
+        {
+            StartCoroutine(FeedNumberIE(5));
+
+            latestRingTouched = 5;
+        }
+
+        if ((feedToRingNr == 6) && (moves > 0) && (FirstGame == 0) && (Input.GetMouseButtonUp(0)))
+        {
+            StartCoroutine(FeedNumberIE(6));
+
+            latestRingTouched = 6;
+        }
+    }
+}
