@@ -23,7 +23,7 @@ public partial class GameLogic : MonoBehaviour {
 	public void NumberTouchUp () {
 	}// eo fun
 
-	void UpdateFovZoom(int currentfov) {
+	void UpdateFovZoom(float currentfov) {
 		Camera.main.fieldOfView = currentfov;
 	}
 
@@ -152,6 +152,11 @@ public partial class GameLogic : MonoBehaviour {
 			GOlevelText.GetComponent<Text>().text = "load firstgame 5 = " + PlayerPrefs.GetInt("firstgame");
 		} // eo if
 
+		PickLevel ();
+	}  // eo fun
+
+	// Also called when a level is won, after NewbieLevels or loopmode has moved on.
+	void PickLevel () {
 		// With loop mode off, the level is the count of newbie levels played; below sceneryCap the
 		// map position follows the level, past it a random scenery slot in [1, sceneryCap-2] is
 		// used because Random.Range with ints excludes the upper bound.
@@ -168,7 +173,14 @@ public partial class GameLogic : MonoBehaviour {
 			level = Random.Range(1, array1.Length-1);
 			prevRandom = 0;
 		}
-	}  // eo fun
+	} // eo fun
+
+	void ScoreSystem () {
+		GOBestScore.GetComponent<Text>().text = PlayerPrefs.GetInt("score1").ToString();
+		GOBestScoreSecond.GetComponent<Text>().text = PlayerPrefs.GetInt("score2").ToString();
+		GOBestScoreThird.GetComponent<Text>().text = PlayerPrefs.GetInt("score3").ToString();
+		GOMenuBestscore.GetComponent<Text>().text = PlayerPrefs.GetInt("score1").ToString();
+	} // eo fun
 
 	/// <summary>
 	/// Only the in-progress values are written; won flags are not, and nothing calls
@@ -420,6 +432,33 @@ public partial class GameLogic : MonoBehaviour {
 			trt.StartTutorial();
 		}
 
+	} // eo fun
+
+	// Battery save lowers the frame rate while on.
+	public void ToggleBatterySave () {
+		BatterySave = 1 - BatterySave;
+		PlayerPrefs.SetInt ("batterysave", BatterySave);
+		if (BatterySave == 1) {
+			Application.targetFrameRate = 30;
+			GoBatteryIcon.GetComponent<Image>().color = Color.black;
+		}else{
+			Application.targetFrameRate = 60;
+			GoBatteryIcon.GetComponent<Image>().color = DefaultMenuButtonInactive;
+		}
+	} // eo fun
+
+	// Performance mode turns the camera effects and the tilt off while on.
+	public void TogglePerformanceMode () {
+		PerformanceMode = 1 - PerformanceMode;
+		PlayerPrefs.SetInt ("performancemode", PerformanceMode);
+		glowFX.enabled = PerformanceMode == 0;
+		vignetteFX.enabled = PerformanceMode == 0;
+		gyro.enabled = PerformanceMode == 0;
+		if (PerformanceMode == 1) {
+			GoPerformanceIcon.GetComponent<Image>().color = Color.black;
+		}else{
+			GoPerformanceIcon.GetComponent<Image>().color = DefaultMenuButtonInactive;
+		}
 	} // eo fun
 
 	/// <summary>

@@ -507,6 +507,94 @@ public partial class GameLogic : MonoBehaviour
     }
 
 
+    public void ToggleShowMenu()
+    {
+        bool open = menuRotated == 0;
+        GOMenu.SetActive(open);
+        GOMenuBcg.SetActive(open);
+        GOButtonOpenMenu.SetActive(!open);
+        GOButtonCloseMenu.SetActive(open);
+        menuRotated = open ? 1 : 0;
+    }
+
+    public void ToggleShowCredits()
+    {
+        creditsRotated = 1 - creditsRotated;
+        GOCreditsPopup.SetActive(creditsRotated == 1);
+    }
+
+    public void ToggleShowLanguage()
+    {
+        languageRotated = 1 - languageRotated;
+        GOLanguagePopup.SetActive(languageRotated == 1);
+    }
+
+    public void ToggleShowReset()
+    {
+        resetPopupRotated = 1 - resetPopupRotated;
+        GOResetConfirmationPopup.SetActive(resetPopupRotated == 1);
+    }
+
+    public IEnumerator DeactivateCredits()
+    {
+        GOCreditsPopup.SetActive(false);
+        yield break;
+    }
+
+    public IEnumerator DeactivateReset()
+    {
+        GOResetConfirmationPopup.SetActive(false);
+        yield break;
+    }
+
+    public IEnumerator DeactivateHardmodePopup()
+    {
+        GOHardmodePopup.SetActive(false);
+        yield break;
+    }
+
+    public void ToggleShowQuickInstructions()
+    {
+        quickInstruction = !quickInstruction;
+        GOQInstr.SetActive(quickInstruction);
+    }
+
+    // Photo mode: the canvas gives way to the panorama view that the gestures in Update expect.
+    public void ToggleDistractionFree()
+    {
+        distractionFree = !distractionFree;
+        touchSingleEnabled = false;
+        GOCanvas.SetActive(!distractionFree);
+        GOButtonTakeScreenshot.SetActive(distractionFree);
+
+        if (distractionFree)
+        {
+            tempZoomFov = Camera.main.fieldOfView;
+            currentRotation = Camera.main.transform.rotation;
+            rotationX = -1.11f;
+            rotationY = 0;
+            Camera.main.fieldOfView = 34.1f;
+            Camera.main.transform.rotation = Quaternion.Euler(new Vector3(rotationX, rotationY, 0));
+
+            if (seenPanorama == 0)
+            {
+                GOPanoramaTutorial.SetActive(true);
+                seenPanorama = 1;
+                PlayerPrefs.SetInt("seenPanoramaTut", seenPanorama);
+            }
+
+            StartCoroutine(DelayTouchSingleEnabled());
+        }
+
+        else
+        {
+            Camera.main.fieldOfView = tempZoomFov;
+            Camera.main.transform.rotation = currentRotation;
+            GOPanoramaTutorial.SetActive(false);
+        }
+    }
+
+
     // UI HANDLING SCRIPTS
     public IEnumerator AllowPressureIE()
     {
@@ -720,6 +808,35 @@ public partial class GameLogic : MonoBehaviour
         }
     }
 
+    void MakeBtnsNonInteractable()
+    {
+        for (int ring = 1; ring <= 6; ring++)
+        {
+            RingObject(ring).GetComponent<Button>().interactable = false;
+        }
+    }
+
+    // Once the four seconds of the intro are over, GOGreat blinks and the rings take input again.
+    IEnumerator BlinkGreat(int times)
+    {
+        yield return new WaitForSeconds(4f);
+
+        for (int i = 0; i < times; i++)
+        {
+            GOGreat.SetActive(false);
+            yield return new WaitForSeconds(0.25f);
+            GOGreat.SetActive(true);
+            yield return new WaitForSeconds(0.25f);
+        }
+
+        GOTipWelcomeTextHelper.GetComponent<UnityEngine.UI.Text>().text = textTapToStart;
+
+        for (int ring = 1; ring <= 6; ring++)
+        {
+            RingObject(ring).GetComponent<Button>().interactable = true;
+        }
+    }
+
     IEnumerator WaitForKeyDown()
     {
         // This waits only while no key is held.
@@ -777,6 +894,23 @@ public partial class GameLogic : MonoBehaviour
         advCycle = advCycle + 1;
     }
 
+    public void RePlay()
+    {
+        foreach (GameObject overlay in new GameObject[] { GOGameOver, GOOutOfMoves, GOBadMove, GONewRecord, GOTextTutorial, GOSkipTutorial, GOTut1Bcg, GOTut2Bcg, GOTut3Bcg, GOTut4Bcg, GOTut5Bcg })
+        {
+            overlay.SetActive(false);
+        }
+
+        ClearBoard();
+        score = 0;
+        ResetSaveGame();
+        FirstGame = 0;
+        PlayerPrefs.SetInt("firstgame", FirstGame);
+        tutorialMode = false;
+        isNewGame = true;
+        StartCoroutine("NewGame");
+    }
+
     public void ShowcaseNumbers()
     {
         iTween.ScaleFrom(GOrandomNumber, Vector3.one * 0.1f, 0.64f);
@@ -796,6 +930,7 @@ public partial class GameLogic : MonoBehaviour
         else
         {
             ButtonText.text = randomNumber.ToString();
+            GOrandomNumberNext.transform.Find("Text").GetComponent<UnityEngine.UI.Text>().text = randomNumberNext.ToString();
         }
 
 
@@ -906,5 +1041,232 @@ public partial class GameLogic : MonoBehaviour
 
             latestRingTouched = 6;
         }
+    }
+
+    // The triangles of the board; two rings are joined by a bar when they share a triangle.
+    private int[][] ringTriangles = new int[][] { new int[] { 1, 2, 3 }, new int[] { 2, 3, 4 }, new int[] { 3, 4, 5 }, new int[] { 2, 4, 6 } };
+
+    ref int RingSum(int ring)
+    {
+        switch (ring)
+        {
+            case 1: return ref sumRingOne;
+            case 2: return ref sumRingTwo;
+            case 3: return ref sumRingThree;
+            case 4: return ref sumRingFour;
+            case 5: return ref sumRingFive;
+            default: return ref sumRingSix;
+        }
+    }
+
+    ref bool RingWon(int ring)
+    {
+        switch (ring)
+        {
+            case 1: return ref successRingOne;
+            case 2: return ref successRingTwo;
+            case 3: return ref successRingThree;
+            case 4: return ref successRingFour;
+            case 5: return ref successRingFive;
+            default: return ref successRingSix;
+        }
+    }
+
+    GameObject RingObject(int ring)
+    {
+        return new GameObject[] { GOsumRingOne, GOsumRingTwo, GOsumRingThree, GOsumRingFour, GOsumRingFive, GOsumRingSix }[ring - 1];
+    }
+
+    void ShowRing(int ring)
+    {
+        RingObject(ring).transform.Find("Text").GetComponent<UnityEngine.UI.Text>().text = RingSum(ring).ToString();
+    }
+
+    public IEnumerator FeedNumberIE(int ring)
+    {
+        GONumberOverflow.SetActive(false);
+        GOBadMove.SetActive(false);
+        GOGreat.SetActive(false);
+
+        int sumBefore = RingSum(ring);
+        int movesBefore = moves;
+        RingSum(ring) += randomNumber;
+
+        if (RingSum(ring) > sumCap)
+        {
+            RingSum(ring) = 0;
+            GONumberOverflow.SetActive(true);
+        }
+
+        if (ZenMode == 0)
+        {
+            moves--;
+        }
+
+        // Only the moved ring has changed, so only it can equal a ring joined to it by a bar.
+        bool equalNumbers = false;
+        foreach (int[] triangle in ringTriangles)
+        {
+            foreach (int other in triangle)
+            {
+                if (Array.IndexOf(triangle, ring) >= 0 && other != ring && RingSum(other) == RingSum(ring))
+                {
+                    equalNumbers = true;
+                }
+            }
+        }
+
+        if (equalNumbers && Newbie == 1)
+        {
+            // A newbie gets the move back and the same number again.
+            RingSum(ring) = sumBefore;
+            moves = movesBefore;
+            GOBadMove.SetActive(true);
+            GOBadMove.GetComponent<UnityEngine.UI.Text>().text = textOhNoNewbie;
+            justRandomNumber = randomNumber;
+            anotherChance = 1;
+        }
+
+        ShowRing(ring);
+        GOMovesCounter.GetComponent<UnityEngine.UI.Text>().text = moves.ToString();
+
+        if (equalNumbers && Newbie == 0)
+        {
+            GOBadMove.SetActive(true);
+            GOBadMove.GetComponent<UnityEngine.UI.Text>().text = textOhNo;
+            BadNumber = RingSum(ring).ToString();
+            GameOver();
+            yield break;
+        }
+
+        // In each triangle of the moved ring, a ring equal to the sum of the other two is coloured.
+        List<int> coloured = new List<int>();
+        foreach (int[] triangle in ringTriangles)
+        {
+            for (int i = 0; i < 3 && !equalNumbers && Array.IndexOf(triangle, ring) >= 0; i++)
+            {
+                if (RingSum(triangle[i]) == RingSum(triangle[(i + 1) % 3]) + RingSum(triangle[(i + 2) % 3]) && !coloured.Contains(triangle[i]))
+                {
+                    coloured.Add(triangle[i]);
+                }
+            }
+        }
+
+        foreach (int won in coloured)
+        {
+            RingObject(won).GetComponent<UnityEngine.UI.Image>().color = WonColor;
+            if (!RingWon(won))
+            {
+                ringsWon++;
+            }
+            RingWon(won) = true;
+            PlayerPrefs.SetInt("wonRing" + won, 1);
+
+            // Challenge mode keeps the sum on a coloured ring.
+            if (altGameMode == 0)
+            {
+                RingSum(won) = 0;
+                ShowRing(won);
+            }
+
+            moves += movesSingleBonus;
+            score += scoreT;
+        }
+
+        if (coloured.Count == 3)
+        {
+            moves += movesTripleBonus;
+        }
+
+        if (coloured.Count >= 4)
+        {
+            moves += movesQuadBonus;
+        }
+
+        if (coloured.Count > 0)
+        {
+            GOGreat.SetActive(true);
+            GOGreat.GetComponent<UnityEngine.UI.Text>().text = coloured.Count > 1 ? textNice : textGreat;
+            GOscore.GetComponent<UnityEngine.UI.Text>().text = ringsWon.ToString();
+            GOMovesCounter.GetComponent<UnityEngine.UI.Text>().text = moves.ToString();
+        }
+
+        if (ringsWon >= 6)
+        {
+            GOGreat.GetComponent<UnityEngine.UI.Text>().text = textCongrats;
+            score += scoreL;
+            MakeBtnsNonInteractable();
+
+            if (level < levelCap)
+            {
+                NewbieLevels = level + 1;
+                PlayerPrefs.SetInt("newbielevels", NewbieLevels);
+            }
+
+            else
+            {
+                loopmode = 1;
+                PlayerPrefs.SetInt("Loopmode", loopmode);
+            }
+
+            // The scenery travels as far as Start would have placed it for the new level.
+            int sceneryBefore = prevRandom;
+            PickLevel();
+            iTween.RotateAdd(GOMap, iTween.Hash("x", (prevRandom - sceneryBefore) * GOMapAngleOffset, "time", travelTime));
+            iTween.MoveBy(Camera.main.gameObject, iTween.Hash("x", (prevRandom - sceneryBefore) * GOMapDistanceOffset, "time", travelTime));
+            gyro.GOMap = new Vector3(-level * GOMapDistanceOffset, 0, 0);
+
+            ClearBoard();
+            ResetSaveGame();
+            PlayerPrefs.SetInt("currentMoves", moves + movesAdvanceBonus);
+            PlayerPrefs.SetInt("currentRandomNumber", array1[level][0]);
+            PlayerPrefs.SetInt("currentRandomNumberNext", array1[level][1]);
+
+            isTraveling = true;
+            yield return new WaitForSeconds(travelTime);
+            isTraveling = false;
+            isNewGame = true;
+            StartCoroutine("NewGame");
+        }
+
+        else if (moves <= 0)
+        {
+            GOOutOfMoves.SetActive(true);
+            GameOver();
+        }
+
+        else
+        {
+            RandomNumberGenerator(level);
+        }
+    }
+
+    void ClearBoard()
+    {
+        for (int ring = 1; ring <= 6; ring++)
+        {
+            RingSum(ring) = 0;
+            RingWon(ring) = false;
+        }
+
+        ringsWon = 0;
+    }
+
+    // The score enters the best three, and the lost board is not resumed.
+    void GameOver()
+    {
+        MakeBtnsNonInteractable();
+        GOGameOver.SetActive(true);
+        GOGameOver.GetComponent<UnityEngine.UI.Text>().text = textTapToContinue;
+        GOGOscore.GetComponent<UnityEngine.UI.Text>().text = score.ToString();
+
+        int[] best = { PlayerPrefs.GetInt("score1"), PlayerPrefs.GetInt("score2"), PlayerPrefs.GetInt("score3"), score };
+        GONewRecord.SetActive(score > best[0]);
+        Array.Sort(best);
+        PlayerPrefs.SetInt("score1", best[3]);
+        PlayerPrefs.SetInt("score2", best[2]);
+        PlayerPrefs.SetInt("score3", best[1]);
+        ScoreSystem();
+        ResetSaveGame();
     }
 }
