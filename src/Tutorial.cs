@@ -26,6 +26,11 @@ public class Tutorial : MonoBehaviour {
 				yield return null;
 			} while (!Input.GetMouseButtonDown(0));
 			page.SetActive(false);
+
+			// RePlay has started the game meanwhile
+			if (!game.tutorialMode) {
+				yield break;
+			}
 		}
 
 		// The first-run tutorial starts play; one from the menu goes back to the board.

@@ -101,8 +101,7 @@ namespace UnityEngine
 
         static float Degrees(double radians)
         {
-            float degrees = (float)Math.Round(radians * 180 / Math.PI, 4) % 360f;
-            return degrees < 0 ? degrees + 360f : degrees;
+            return ((float)Math.Round(radians * 180 / Math.PI, 4) % 360f + 360f) % 360f;
         }
     }
 
