@@ -1104,12 +1104,13 @@ public partial class GameLogic : MonoBehaviour
         }
 
         // Only the moved ring has changed, so only it can equal a ring joined to it by a bar.
+        int[][] movedRingTriangles = Array.FindAll(ringTriangles, triangle => Array.IndexOf(triangle, ring) >= 0);
         bool equalNumbers = false;
-        foreach (int[] triangle in ringTriangles)
+        foreach (int[] triangle in movedRingTriangles)
         {
             foreach (int other in triangle)
             {
-                if (Array.IndexOf(triangle, ring) >= 0 && other != ring && RingSum(other) == RingSum(ring))
+                if (other != ring && RingSum(other) == RingSum(ring))
                 {
                     equalNumbers = true;
                 }
@@ -1125,25 +1126,29 @@ public partial class GameLogic : MonoBehaviour
             GOBadMove.GetComponent<UnityEngine.UI.Text>().text = textOhNoNewbie;
             justRandomNumber = randomNumber;
             anotherChance = 1;
+            RandomNumberGenerator(level);
         }
 
         ShowRing(ring);
         GOMovesCounter.GetComponent<UnityEngine.UI.Text>().text = moves.ToString();
 
-        if (equalNumbers && Newbie == 0)
+        if (equalNumbers)
         {
-            GOBadMove.SetActive(true);
-            GOBadMove.GetComponent<UnityEngine.UI.Text>().text = textOhNo;
-            BadNumber = RingSum(ring).ToString();
-            GameOver();
+            if (Newbie == 0)
+            {
+                GOBadMove.SetActive(true);
+                GOBadMove.GetComponent<UnityEngine.UI.Text>().text = textOhNo;
+                BadNumber = RingSum(ring).ToString();
+                GameOver();
+            }
             yield break;
         }
 
         // In each triangle of the moved ring, a ring equal to the sum of the other two is coloured.
         List<int> coloured = new List<int>();
-        foreach (int[] triangle in ringTriangles)
+        foreach (int[] triangle in movedRingTriangles)
         {
-            for (int i = 0; i < 3 && !equalNumbers && Array.IndexOf(triangle, ring) >= 0; i++)
+            for (int i = 0; i < 3; i++)
             {
                 if (RingSum(triangle[i]) == RingSum(triangle[(i + 1) % 3]) + RingSum(triangle[(i + 2) % 3]) && !coloured.Contains(triangle[i]))
                 {
@@ -1197,7 +1202,8 @@ public partial class GameLogic : MonoBehaviour
             score += scoreL;
             MakeBtnsNonInteractable();
 
-            if (level < levelCap)
+            // array1 holds levelCap levels, 0 to levelCap - 1.
+            if (level + 1 < levelCap)
             {
                 NewbieLevels = level + 1;
                 PlayerPrefs.SetInt("newbielevels", NewbieLevels);

@@ -26,7 +26,7 @@ namespace UnityEngine
             all.Add(this);
         }
 
-        public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+        internal bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
         public void SetActive(bool value) { activeSelf = value; }
 
         public T AddComponent<T>() where T : Component, new()

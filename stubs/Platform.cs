@@ -8,7 +8,7 @@ using System.Linq;
 namespace UnityEngine
 {
     public enum KeyCode { Escape }
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum TouchPhase { Began, Moved, Ended, Canceled }
 
     public struct Touch
     {

@@ -18,6 +18,10 @@ public class PlayTests
 
         scene.game.randomNumber = 5;
         Assert.Contains("GOsumRingSix/Text text: \"5\"", Play.Run(scene, "click FeedNumber 6"));
+
+        // Zen mode counts no moves.
+        scene = Play.Start(Play.Board("zenmode=1"), "wait 5");
+        Assert.DoesNotContain("GOMovesCounter", Play.Run(scene, "key 4"));
     }
 
     [Fact]
@@ -125,5 +129,11 @@ public class PlayTests
         Assert.Contains("GOrandomNumber/Text text: \"2\"", Play.Output);
         Assert.Contains("GOMovesCounter text: \"43\"", Play.Output);
         Assert.Contains("GOscore text: \"0\"", Play.Output);
+
+        // Past the last level the game loops.
+        Play.Start(Play.Board("newbielevels=82", "wonRing1=1", "wonRing2=1", "wonRing3=1", "wonRing4=1", "wonRing5=1",
+            "currentRing2=1", "currentRing4=2", "currentRandomNumber=3"), "wait 5", "key 6");
+        Assert.Equal(1, PlayerPrefs.GetInt("Loopmode"));
+        Assert.Equal(82, PlayerPrefs.GetInt("newbielevels"));
     }
 }
