@@ -108,7 +108,6 @@ namespace UnityEngine
         {
             if (done || Time.frameCount <= lastFrame) return;
             if (waitingFor is WaitForSeconds && Time.time < resumeTime) return;
-            if (waitingFor is Coroutine other && !other.done) return;
             Step();
         }
     }
@@ -136,8 +135,7 @@ namespace UnityEngine
 
         internal void ResumeCoroutines()
         {
-            // Newest first, so that a routine waiting on a nested one goes on in the frame that it ends.
-            foreach (Coroutine routine in routines.ToArray().Reverse()) routine.Resume();
+            foreach (Coroutine routine in routines.ToArray()) routine.Resume();
             routines.RemoveAll(routine => routine.done);
         }
     }
