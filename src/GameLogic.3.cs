@@ -892,6 +892,7 @@ public partial class GameLogic : MonoBehaviour
         // This stops every coroutine on this component, including intro and feed sequences.
         StopAllCoroutines();
         advCycle = advCycle + 1;
+        GetComponent<Tutorial>().EndTutorial();
     }
 
     public void RePlay()

@@ -20,7 +20,7 @@ public class ComponentTests
     }
 
     [Fact]
-    public void TheTutorialFromTheMenuRunsItsPagesAndReturnsToTheSameBoard()
+    public void TheTutorialRunsItsPagesOrIsSkippedAndGoesOnToPlay()
     {
         Scene scene = Play.Start(Play.Board("currentRing2=5"), "wait 5");
         Play.Run(scene, "click ToggleTutorial");
@@ -31,9 +31,19 @@ public class ComponentTests
         Assert.False(scene.game.tutorialMode);
         Assert.Equal(5, scene.game.sumRingTwo);
 
-        Play.Run(scene, "click ToggleTutorial", "click SkipTutorial");
-        Assert.Contains("GOSkipTutorial: hidden", Play.Output);
-        Assert.DoesNotContain("GOTut2Bcg", Play.Run(scene, "click"));
+        // A skip from the menu closes the open page and gives the same board back.
+        Play.Run(scene, "click ToggleTutorial", "click", "click SkipTutorial");
+        Assert.Contains("GOTut2Bcg: hidden", Play.Output);
+        Assert.Contains("GOTextTutorial: hidden", Play.Output);
+        Assert.Contains("GOMenu: shown", Play.Run(scene, "key escape"));
+        Assert.Equal(5, scene.game.sumRingTwo);
+
+        // A skip on a first run starts play.
+        scene = Play.Start(Play.Prefs(), "click", "click SkipTutorial");
+        Assert.Contains("GOTut2Bcg: hidden", Play.Output);
+        Assert.Contains("GOTextTutorial: hidden", Play.Output);
+        Assert.Contains("GOsumRingOne/Text text: \"1\"", Play.Run(scene, "wait 5", "key 4"));
+        Assert.Equal(0, UnityEngine.PlayerPrefs.GetInt("firstgame"));
     }
 
     [Fact]
