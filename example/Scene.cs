@@ -118,6 +118,9 @@ namespace Example
         {
             Input.mouseButtonDown = Input.mouseButtonUp = true;
             if (button.Length == 0) return;
+            // A ring's Button that is not interactable calls nothing.
+            GameObject[] rings = { game.GOsumRingOne, game.GOsumRingTwo, game.GOsumRingThree, game.GOsumRingFour, game.GOsumRingFive, game.GOsumRingSix };
+            if (button[0] == "FeedNumber" && !rings[int.Parse(button[1]) - 1].GetComponent<Button>().interactable) return;
             foreach (MonoBehaviour target in new MonoBehaviour[] { game, game.GetComponent<Translations>(), game.GetComponent<Tutorial>() })
             {
                 MethodInfo method = target.GetType().GetMethod(button[0], BindingFlags.Instance | BindingFlags.Public);

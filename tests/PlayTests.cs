@@ -80,6 +80,7 @@ public class PlayTests
         Assert.Contains("GOGameOver: shown", Play.Output);
         Assert.Equal("4", scene.game.BadNumber);
         Assert.Equal(0, PlayerPrefs.GetInt("currentRing2"));
+        Assert.DoesNotContain("GOsumRingFive/Text", Play.Run(scene, "click FeedNumber 5"));
     }
 
     [Fact]
