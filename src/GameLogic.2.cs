@@ -420,7 +420,7 @@ public partial class GameLogic : MonoBehaviour {
 			GOButtonDistractionFree.SetActive(false);
 		}
 			
-		gyro.enabled = true;
+		gyro.enabled = PerformanceMode == 0;
 
 		ps = Camera.main.transform.Find("Particles").GetComponent<ParticleSystem>();
 

@@ -37,7 +37,7 @@ public partial class GameLogic : MonoBehaviour
 
         // Escape opens or closes the menu only when no popup, tutorial, panorama or quick
         // instruction is up. The branches below each close one specific overlay instead.
-        if (Input.GetKeyUp(KeyCode.Escape) && (!isTraveling) && (!tutorialMode) && (languageRotated == 0) && (resetPopupRotated == 0) && (creditsRotated == 0) && (!distractionFree) && (!quickInstruction))
+        if (Input.GetKeyUp(KeyCode.Escape) && (!isTraveling) && (!tutorialMode) && (languageRotated == 0) && (resetPopupRotated == 0) && (creditsRotated == 0) && (!GOHardmodePopup.activeSelf) && (!distractionFree) && (!quickInstruction))
         {
             ToggleShowMenu();
         }
@@ -150,9 +150,9 @@ public partial class GameLogic : MonoBehaviour
 
                 if (tempHue <= 0.96f)
                 {
-                    // A drag with a y delta of -8 shifts the hue by -0.02. Any hue above 0.96
+                    // A drag with a y delta of -8 shifts the hue by +0.02. Any hue above 0.96
                     // wraps to 0.
-                    tempHue += Input.GetTouch(0).deltaPosition.y / 400;
+                    tempHue -= Input.GetTouch(0).deltaPosition.y / 400;
                 }
 
                 if (tempHue > 0.96f)
@@ -166,8 +166,10 @@ public partial class GameLogic : MonoBehaviour
 
             else if ((Input.GetTouch(0).deltaPosition.y > 2) && (Camera.main.fieldOfView == 34.1f))
             {
-                // This branch reuses the hue left from earlier rather than re-reading
-                // presentBcgColor. A hue at or below 0.05 wraps to 1.
+                // This branch reuses the hue left from earlier; only the saturation and
+                // brightness are re-read from presentBcgColor. A hue at or below 0.05 wraps to 1.
+                Color.RGBToHSV(presentBcgColor, out _, out tempSat, out tempBri);
+
                 if (tempHue > 0.05f)
                 {
                     tempHue -= Input.GetTouch(0).deltaPosition.y / 400;
@@ -214,8 +216,8 @@ public partial class GameLogic : MonoBehaviour
 
 
             destroType = true;
-            // The gyro is off while a finger drags and comes back on when the touch ends, so the
-            // two don't fight over the camera.
+            // The gyro is off while a finger drags and comes back on when the touch ends, unless
+            // performance mode keeps it off, so the two don't fight over the camera.
             gyro.enabled = false;
 
             //ZOOM UI ICON/ZOOM MODE INDICATOR HIDE symbol
@@ -229,7 +231,7 @@ public partial class GameLogic : MonoBehaviour
             //ZOOM UI ICON/ZOOM MODE INDICATOR SHOW symbol
             if (Input.GetTouch(0).phase == TouchPhase.Ended)
             {
-                gyro.enabled = true;
+                gyro.enabled = PerformanceMode == 0;
                 GOButtonTakeScreenshot.transform.Find("ScreenshotIcon").GetComponent<UnityEngine.UI.Image>().CrossFadeAlpha(1f, 0.25f, false);
 
                 // After a force-touch zoom, the drag angles are seeded from the zoomed view so the

@@ -32,6 +32,13 @@ public class MenuTests
 
         Assert.Contains("GOQInstr: shown", Play.Run(scene, "key h"));
         Assert.Contains("GOQInstr: hidden", Play.Run(scene, "key escape"));
+
+        // On a resumed game, escape closes a shown hard-mode popup and leaves the menu as it is.
+        scene = Play.Start(Play.Board(), "wait 5");
+        scene.game.GOHardmodePopup.SetActive(true);
+        Assert.DoesNotContain("GOMenu: shown", Play.Run(scene, "key escape"));
+        Assert.False(scene.game.GOHardmodePopup.activeSelf);
+        Assert.Contains("GOMenu: shown", Play.Run(scene, "key escape"));
     }
 
     [Fact]
@@ -98,11 +105,14 @@ public class MenuTests
         Assert.False(Camera.main.GetComponent<UnityStandardAssets.ImageEffects.BloomOptimized>().enabled);
         Play.Quit();
 
-        Play.Start(prefs);
+        scene = Play.Start(prefs);
         Assert.Contains("GoBatteryIcon colour: " + Color.black, Play.Output);
         Assert.Contains("GoPerformanceIcon colour: " + Color.black, Play.Output);
         Assert.Equal(30, Application.targetFrameRate);
         Assert.False(Camera.main.GetComponent<UnityStandardAssets.ImageEffects.VignetteAndChromaticAberration>().enabled);
+        Assert.False(scene.game.GOMap.GetComponent<TiltController>().enabled);
+        Play.Run(scene, "wait 5", "key p", "wait 0.2", "touch began 300 300", "touch ended 300 300");
+        Assert.False(scene.game.GOMap.GetComponent<TiltController>().enabled);
 
         Play.Run(scene, "click ToggleBatterySave");
         Assert.Equal(60, Application.targetFrameRate);
