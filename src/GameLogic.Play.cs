@@ -641,44 +641,44 @@ public partial class GameLogic : MonoBehaviour
             if (Newbie == 1)
             {
                 // The first two entries of the level's array become the current and next numbers.
-                startNumber = array1[level][0];
-                secondNumber = array1[level][1];
+                startNumber = levelNumbers[level][0];
+                secondNumber = levelNumbers[level][1];
             }
 
             else
             {
-                startNumber = array1[level][0];
-                secondNumber = array1[level][1];
+                startNumber = levelNumbers[level][0];
+                secondNumber = levelNumbers[level][1];
             }
 
             randomNumberNext = secondNumber;
             randomNumber = startNumber;
 
-            Text ButtonText = GOrandomNumber.transform.Find("Text").GetComponent<UnityEngine.UI.Text>();
-            ButtonText.text = randomNumber.ToString();
+            Text randomNumberText = GOrandomNumber.transform.Find("Text").GetComponent<UnityEngine.UI.Text>();
+            randomNumberText.text = randomNumber.ToString();
 
-            Text setCounterText = GOTipWelcomeText.GetComponent<UnityEngine.UI.Text>();
-            setCounterText.text = (string.Empty);
+            Text levelNumbersText = GOTipWelcomeText.GetComponent<UnityEngine.UI.Text>();
+            levelNumbersText.text = (string.Empty);
 
 
 
-            for (int i = 0; i < array1[level].Length; i++)
+            for (int i = 0; i < levelNumbers[level].Length; i++)
             {
-                float tempNumb = array1[level][i];
+                float tempNumb = levelNumbers[level][i];
                 // Each entry is followed by a five-character separator.
-                setCounterText.text += tempNumb.ToString() + "  ∙  ";
+                levelNumbersText.text += tempNumb.ToString() + "  ∙  ";
             }
 
 
 
-            String tempString = setCounterText.text.ToString();
+            String tempString = levelNumbersText.text.ToString();
             // The trailing separator is cut off. The level array must hold at least one entry, or
             // Substring gets a negative length.
             tempString = tempString.Substring(0, tempString.Length - 5);
-            setCounterText.text = tempString;
+            levelNumbersText.text = tempString;
 
 
-            Color.RGBToHSV(WonColors[prevRandom], out tempHue, out tempSat, out tempBri);
+            Color.RGBToHSV(WonColors[scenery], out tempHue, out tempSat, out tempBri);
 
             // Ring colours are a muted form of the theme colour, with 17% of its saturation and
             // 78% of its brightness.
@@ -705,19 +705,19 @@ public partial class GameLogic : MonoBehaviour
                 TextMenuLabel.SetActive(false);
             }
 
-            DefaultColor = WonColors[prevRandom];
+            DefaultColor = WonColors[scenery];
 
 
 
-            TextScoreLabel.GetComponent<UnityEngine.UI.Text>().color = WonColors[prevRandom];
-            GOscore.GetComponent<UnityEngine.UI.Text>().color = WonColors[prevRandom];
-            GOMovesCounter.GetComponent<UnityEngine.UI.Text>().color = WonColors[prevRandom];
+            TextScoreLabel.GetComponent<UnityEngine.UI.Text>().color = WonColors[scenery];
+            GOscore.GetComponent<UnityEngine.UI.Text>().color = WonColors[scenery];
+            GOMovesCounter.GetComponent<UnityEngine.UI.Text>().color = WonColors[scenery];
 
-            GOSumIndicator.GetComponent<UnityEngine.UI.Image>().color = WonColors[prevRandom];
+            GOSumIndicator.GetComponent<UnityEngine.UI.Image>().color = WonColors[scenery];
 
-            WonColor = WonColors[prevRandom];
+            WonColor = WonColors[scenery];
 
-            GOBcgGradientSky.GetComponent<UnityEngine.UI.Image>().color = WonColors[prevRandom];
+            GOBcgGradientSky.GetComponent<UnityEngine.UI.Image>().color = WonColors[scenery];
 
             // The hue swipe in the panorama starts from this colour.
             presentBcgColor = GOBcgGradientSky.GetComponent<UnityEngine.UI.Image>().color;
@@ -726,7 +726,7 @@ public partial class GameLogic : MonoBehaviour
             //SetDayNightCycle
             if (SetNight == 0)
             {
-                RenderSettings.ambientLight = WonColors[prevRandom];
+                RenderSettings.ambientLight = WonColors[scenery];
             }
 
             else
@@ -736,26 +736,26 @@ public partial class GameLogic : MonoBehaviour
 
 
             // UI refresh (ICONS, TEXTS)
-            GOMenuButtonIcon.GetComponent<UnityEngine.UI.Image>().color = WonColors[prevRandom];
-            GOTipWelcomeText.GetComponent<UnityEngine.UI.Text>().color = WonColors[prevRandom];
-            GOPanoramaIcon.GetComponent<UnityEngine.UI.Image>().color = WonColors[prevRandom];
-            GOQInstrButtonIcon.GetComponent<UnityEngine.UI.Image>().color = WonColors[prevRandom];
+            GOMenuButtonIcon.GetComponent<UnityEngine.UI.Image>().color = WonColors[scenery];
+            GOTipWelcomeText.GetComponent<UnityEngine.UI.Text>().color = WonColors[scenery];
+            GOPanoramaIcon.GetComponent<UnityEngine.UI.Image>().color = WonColors[scenery];
+            GOQInstrButtonIcon.GetComponent<UnityEngine.UI.Image>().color = WonColors[scenery];
             // UI REFRESH END
 
 
 
             //LIGHT FX REFRESH
-            RenderSettings.fogStartDistance = arrayFx[prevRandom][0];
+            RenderSettings.fogStartDistance = arrayFx[scenery][0];
 
             //NUMBER COLOR REFRESH
-            ButtonText = GOrandomNumber.transform.Find("Text").GetComponent<UnityEngine.UI.Text>();
-            ButtonText.color = WonColors[prevRandom];
+            randomNumberText = GOrandomNumber.transform.Find("Text").GetComponent<UnityEngine.UI.Text>();
+            randomNumberText.color = WonColors[scenery];
 
             //LIGHT FX REFRESH
 
             if (SetNight == 0)
             {
-                RenderSettings.fogEndDistance = arrayFx[prevRandom][1];
+                RenderSettings.fogEndDistance = arrayFx[scenery][1];
                 GOLight.intensity = 1.35f;
             }
 
@@ -767,7 +767,7 @@ public partial class GameLogic : MonoBehaviour
 
 
             LoadGame();
-            glowFX.intensity = arrayFx[prevRandom][2];
+            glowFX.intensity = arrayFx[scenery][2];
 
             //light fx refresh end
             isNewGame = false;
@@ -922,17 +922,17 @@ public partial class GameLogic : MonoBehaviour
         iTween.ScaleFrom(GOrandomNumberNext, Vector3.one * 0.005f, 0.64f);
         iTween.MoveFrom(GOrandomNumberNext, GOIndicator.transform.position, 0.64f);
 
-        Text ButtonText = GOrandomNumber.transform.Find("Text").GetComponent<UnityEngine.UI.Text>();
+        Text randomNumberText = GOrandomNumber.transform.Find("Text").GetComponent<UnityEngine.UI.Text>();
 
         // Once six rings are won, a blank space replaces the number.
         if (ringsWon >= 6)
         {
-            ButtonText.text = " ";
+            randomNumberText.text = " ";
         }
 
         else
         {
-            ButtonText.text = randomNumber.ToString();
+            randomNumberText.text = randomNumber.ToString();
             GOrandomNumberNext.transform.Find("Text").GetComponent<UnityEngine.UI.Text>().text = randomNumberNext.ToString();
         }
 
@@ -958,7 +958,7 @@ public partial class GameLogic : MonoBehaviour
                 randomNumber = justRandomNumber;
                 do
                 {
-                    randomNumberNext = array1[level][UnityEngine.Random.Range(0, array1[level].Length)];
+                    randomNumberNext = levelNumbers[level][UnityEngine.Random.Range(0, levelNumbers[level].Length)];
 
                 } while (randomNumberNext == justRandomNumber);
 
@@ -971,7 +971,7 @@ public partial class GameLogic : MonoBehaviour
                 // end.
                 do
                 {
-                    randomNumberNext = array1[level][UnityEngine.Random.Range(0, array1[level].Length)];
+                    randomNumberNext = levelNumbers[level][UnityEngine.Random.Range(0, levelNumbers[level].Length)];
 
                 } while (randomNumberNext == randomNumber);
             }
@@ -986,7 +986,7 @@ public partial class GameLogic : MonoBehaviour
         {
             do
             {
-                randomNumberNext = array1[level][UnityEngine.Random.Range(0, array1[level].Length)];
+                randomNumberNext = levelNumbers[level][UnityEngine.Random.Range(0, levelNumbers[level].Length)];
 
             } while (randomNumberNext == randomNumber);
 
@@ -1205,7 +1205,7 @@ public partial class GameLogic : MonoBehaviour
             score += scoreL;
             MakeBtnsNonInteractable();
 
-            // array1 holds levelCap levels, 0 to levelCap - 1.
+            // levelNumbers holds levelCap levels, 0 to levelCap - 1.
             if (level + 1 < levelCap)
             {
                 NewbieLevels = level + 1;
@@ -1219,17 +1219,17 @@ public partial class GameLogic : MonoBehaviour
             }
 
             // The scenery travels as far as Start would have placed it for the new level.
-            int sceneryBefore = prevRandom;
+            int sceneryBefore = scenery;
             PickLevel();
-            iTween.RotateAdd(GOMap, iTween.Hash("x", (prevRandom - sceneryBefore) * GOMapAngleOffset, "time", travelTime));
-            iTween.MoveBy(Camera.main.gameObject, iTween.Hash("x", (prevRandom - sceneryBefore) * GOMapDistanceOffset, "time", travelTime));
+            iTween.RotateAdd(GOMap, iTween.Hash("x", (scenery - sceneryBefore) * GOMapAngleOffset, "time", travelTime));
+            iTween.MoveBy(Camera.main.gameObject, iTween.Hash("x", (scenery - sceneryBefore) * GOMapDistanceOffset, "time", travelTime));
             gyro.GOMap = new Vector3(-level * GOMapDistanceOffset, 0, 0);
 
             ClearBoard();
             ResetSaveGame();
             PlayerPrefs.SetInt("currentMoves", moves + movesAdvanceBonus);
-            PlayerPrefs.SetInt("currentRandomNumber", array1[level][0]);
-            PlayerPrefs.SetInt("currentRandomNumberNext", array1[level][1]);
+            PlayerPrefs.SetInt("currentRandomNumber", levelNumbers[level][0]);
+            PlayerPrefs.SetInt("currentRandomNumberNext", levelNumbers[level][1]);
 
             isTraveling = true;
             yield return new WaitForSeconds(travelTime);

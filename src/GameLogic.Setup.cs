@@ -29,54 +29,54 @@ public partial class GameLogic : MonoBehaviour {
 
 	void Awake () {
 		gyro = GOMap.GetComponent<TiltController>();
-		Translations trans = GetComponent<Translations>();
+		Translations translations = GetComponent<Translations>();
 
 		// Without a saved language, the system language picks one of the indices 0 to 8; any other
-		// language leaves trans and langNo unchanged.
+		// language leaves translations and langNo unchanged.
 		if (!PlayerPrefs.HasKey ("Language"))
 			{
 				if (Application.systemLanguage == SystemLanguage.German) {
-					trans.SetLanguageVoid (0);
+					translations.SetLanguageVoid (0);
 					langNo = 0;
 				} // eo if
 
 				if (Application.systemLanguage == SystemLanguage.Spanish) {
-					trans.SetLanguageVoid (1);
+					translations.SetLanguageVoid (1);
 					langNo = 1;
 				} // eo if
 
 				if (Application.systemLanguage == SystemLanguage.French) {
-					trans.SetLanguageVoid (2);
+					translations.SetLanguageVoid (2);
 					langNo = 2;
 				} // eo if
 
 				if (Application.systemLanguage == SystemLanguage.Italian) {
-					trans.SetLanguageVoid (3);
+					translations.SetLanguageVoid (3);
 					langNo = 3;
 				} // eo if
 
 				if (Application.systemLanguage == SystemLanguage.Portuguese) {
-					trans.SetLanguageVoid (4);
+					translations.SetLanguageVoid (4);
 					langNo = 4;
 				} // eo if
 
 				if (Application.systemLanguage == SystemLanguage.ChineseSimplified) {
-					trans.SetLanguageVoid (5);
+					translations.SetLanguageVoid (5);
 					langNo = 5;
 				} // eo if
 
 				if (Application.systemLanguage == SystemLanguage.Japanese) {
-					trans.SetLanguageVoid (6);
+					translations.SetLanguageVoid (6);
 					langNo = 6;
 				} // eo if
 
 				if (Application.systemLanguage == SystemLanguage.Russian) {
-					trans.SetLanguageVoid (7);
+					translations.SetLanguageVoid (7);
 					langNo = 7;
 				} // eo if
 
 				if (Application.systemLanguage == SystemLanguage.Turkish) {
-					trans.SetLanguageVoid (8);
+					translations.SetLanguageVoid (8);
 					langNo = 8;
 				} // eo if
 			} // eo if
@@ -84,7 +84,7 @@ public partial class GameLogic : MonoBehaviour {
 		// A saved language always wins over the system language and sets langNo to the same index.
 		if (PlayerPrefs.HasKey ("Language")) {
 			int lang = PlayerPrefs.GetInt("Language");
-			trans.SetLanguageVoid (lang);
+			translations.SetLanguageVoid (lang);
 			langNo = lang;
 		}
 
@@ -163,15 +163,15 @@ public partial class GameLogic : MonoBehaviour {
 		if ( loopmode == 0 ) {
 			level = NewbieLevels;
 			if (level < sceneryCap) {
-				prevRandom = level;
+				scenery = level;
 			} else {
-				prevRandom = Random.Range( 1, sceneryCap -1 ); 
+				scenery = Random.Range( 1, sceneryCap -1 ); 
 			}
 		}else{
-			// Loop mode picks a random level in [1, array1.Length-2] since the int upper bound is
-			// exclusive; prevRandom 0 keeps the map at its starting angle.
-			level = Random.Range(1, array1.Length-1);
-			prevRandom = 0;
+			// Loop mode picks a random level in [1, levelNumbers.Length-2] since the int upper bound is
+			// exclusive; scenery 0 keeps the map at its starting angle.
+			level = Random.Range(1, levelNumbers.Length-1);
+			scenery = 0;
 		}
 	} // eo fun
 
@@ -249,24 +249,24 @@ public partial class GameLogic : MonoBehaviour {
 
 			Debug.Log ("LOAD! currentMoves:" + moves + "sum rings:" + sumRingOne +"," + sumRingTwo+"," + sumRingThree+"," +sumRingFour+"," + sumRingFive+"," + sumRingSix );
 
-		Text textRing1 = GOsumRingOne.transform.Find("Text").GetComponent<Text>();
-		textRing1.text = sumRingOne.ToString();
-		textRing1 = GOsumRingTwo.transform.Find("Text").GetComponent<Text>();
-		textRing1.text = sumRingTwo.ToString();
-		textRing1 = GOsumRingThree.transform.Find("Text").GetComponent<Text>();
-		textRing1.text = sumRingThree.ToString();
-		textRing1 = GOsumRingFour.transform.Find("Text").GetComponent<Text>();
-		textRing1.text = sumRingFour.ToString();
-		textRing1 = GOsumRingFive.transform.Find("Text").GetComponent<Text>();
-		textRing1.text = sumRingFive.ToString();
-		textRing1 = GOsumRingSix.transform.Find("Text").GetComponent<Text>();
-		textRing1.text = sumRingSix.ToString();
+		Text ringText = GOsumRingOne.transform.Find("Text").GetComponent<Text>();
+		ringText.text = sumRingOne.ToString();
+		ringText = GOsumRingTwo.transform.Find("Text").GetComponent<Text>();
+		ringText.text = sumRingTwo.ToString();
+		ringText = GOsumRingThree.transform.Find("Text").GetComponent<Text>();
+		ringText.text = sumRingThree.ToString();
+		ringText = GOsumRingFour.transform.Find("Text").GetComponent<Text>();
+		ringText.text = sumRingFour.ToString();
+		ringText = GOsumRingFive.transform.Find("Text").GetComponent<Text>();
+		ringText.text = sumRingFive.ToString();
+		ringText = GOsumRingSix.transform.Find("Text").GetComponent<Text>();
+		ringText.text = sumRingSix.ToString();
 
 		Text textMovesText = GOMovesCounter.GetComponent<Text>();
 		textMovesText.text = moves.ToString();
 
-		textRing1 = GOrandomNumber.transform.Find("Text").GetComponent<Text>();
-		textRing1.text = randomNumber.ToString();
+		ringText = GOrandomNumber.transform.Find("Text").GetComponent<Text>();
+		ringText.text = randomNumber.ToString();
 		GOscore.GetComponent<Text>().text = ringsWon.ToString();
 				
 
@@ -298,7 +298,7 @@ public partial class GameLogic : MonoBehaviour {
 		Application.targetFrameRate = 60;
 
 		// GET THE IOS BRIDGE
-		iosbrd = transform.GetComponent<IOSBridge>();
+		iosBridge = transform.GetComponent<IOSBridge>();
 
 		// Set variables
 		RenderSettings.fogEndDistance = FogEnd;
@@ -323,15 +323,15 @@ public partial class GameLogic : MonoBehaviour {
 		// Shaking the Camera
 		iTween.PunchRotation (Camera.main.gameObject, iTween.Hash ("name", "shakecamtween", "x", 0f,  "y", 0.2f,  "z", 0f, "time", 11f, "looptype", "loop", "easeType", "easeInOutCubic"));
 
-		// Both branches apply the same offset from prevRandom; rotation and camera move are
+		// Both branches apply the same offset from scenery; rotation and camera move are
 		// instant because time is 0.
 		if (level >= sceneryCap){
-			int rNum = prevRandom;
+			int rNum = scenery;
 			iTween.RotateAdd (GOMap, iTween.Hash ("x", rNum * GOMapAngleOffset, "time", 0));
 			iTween.MoveBy (Camera.main.gameObject, iTween.Hash ("x", rNum * GOMapDistanceOffset, "time", 0));
 		}else {
-			iTween.RotateAdd(GOMap, iTween.Hash("x", prevRandom * GOMapAngleOffset, "time", 0));
-			iTween.MoveBy(Camera.main.gameObject, iTween.Hash("x", prevRandom * GOMapDistanceOffset, "time", 0));		
+			iTween.RotateAdd(GOMap, iTween.Hash("x", scenery * GOMapAngleOffset, "time", 0));
+			iTween.MoveBy(Camera.main.gameObject, iTween.Hash("x", scenery * GOMapDistanceOffset, "time", 0));		
 		}
 		// The tilt controller gets a base position from the level, e.g. level 3 with an offset of
 		// 10 gives x = -30.

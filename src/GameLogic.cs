@@ -235,8 +235,8 @@ private VignetteAndChromaticAberration vignetteFX;
 	private float tempHue;
 	private float tempSat;
 	private float tempBri;
-	private Color iddleGOsumRingOneColor;
-	private int prevRandom;
+	private Color idleGOsumRingOneColor;
+	private int scenery;
 	private int prevRandomNext;
 	private bool distractionFree;
 	private float fogCurrent;
@@ -292,7 +292,7 @@ private VignetteAndChromaticAberration vignetteFX;
 	/// </summary>
 	private float GOMapDistanceOffset = 24f;
 	private float GOMapAngleOffset = 40f;
-	private float calucaltedGOMapDistanceOffset = 1f;
+	private float calculatedGOMapDistanceOffset = 1f;
 	private float calculatedGOMapAngleOffset = 1f;
 
 	//Find out where the mouse pos is
@@ -311,7 +311,7 @@ private VignetteAndChromaticAberration vignetteFX;
 	/// </summary>
 	private int pressureApplied;
 	private int pressureAppliedToExit;
-	private IOSBridge iosbrd;
+	private IOSBridge iosBridge;
 	/// <summary>
 	/// Language index into motivateLow: 0 English, 1 Polish, 2 German, 3 French, 4 Japanese, 5
 	/// Chinese, 6 Italian, 7 Spanish. Higher indices hold only placeholder text.
@@ -348,7 +348,7 @@ private VignetteAndChromaticAberration vignetteFX;
 	public int SetMusic = 1;
 	public int Newbie = 1;
 	/// <summary>
-	/// Highest level index the game progresses to. Each array1 entry serves two consecutive levels,
+	/// Highest level index the game progresses to. Each levelNumbers entry serves two consecutive levels,
 	/// so 84 entries cover levels up to about 167. levelCap = 83 therefore stays well inside the
 	/// table.
 	/// </summary>
@@ -467,7 +467,7 @@ private VignetteAndChromaticAberration vignetteFX;
 		new float[]{-44, 165, .6632f}
 	};
 	// set of correct solutions per current "super level", which is every second level as "missing 3rd number" is reusable
-	private int[][] array1 = new int[][]{
+	private int[][] levelNumbers = new int[][]{
 		new int[]{1,2,3}, new int[]{2,3,4}, new int[]{1,3,5}, new int[]{1,4,9}, new int[]{-1,2,4},
 		new int[]{2,4,5}, new int[]{-1,3,6}, new int[]{2,6,7}, new int[]{-1,6,8}, new int[]{3,5,9},
 		new int[]{-2,1,4}, new int[]{-1,2,5}, new int[]{3,5,6}, new int[]{-3,3,7}, new int[]{1,4,8},
