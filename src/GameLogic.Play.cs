@@ -12,8 +12,6 @@ public partial class GameLogic : MonoBehaviour
     void Update()
     {
 
-        bool destroType = false;
-
         if (Input.GetAxis("Mouse ScrollWheel") > 0f) // forward
         {
             // A forward scroll gives a positive axis, so subtracting its negation raises the fog
@@ -215,7 +213,6 @@ public partial class GameLogic : MonoBehaviour
             //ON MOBILE LOOK AROUND
 
 
-            destroType = true;
             // The gyro is off while a finger drags and comes back on when the touch ends, unless
             // performance mode keeps it off, so the two don't fight over the camera.
             gyro.enabled = false;
@@ -622,14 +619,12 @@ public partial class GameLogic : MonoBehaviour
                 NewbieLevels = PlayerPrefs.GetInt("newbielevels");
                 level = NewbieLevels;
                 moves = movesStart;
-                Text currentResolutionText = GOMovesCounter.GetComponent<UnityEngine.UI.Text>();
-                currentResolutionText.text = moves.ToString();
+                GOMovesCounter.GetComponent<UnityEngine.UI.Text>().text = moves.ToString();
             }
             else
             {
                 moves = movesStart;
-                Text currentResolutionText = GOMovesCounter.GetComponent<UnityEngine.UI.Text>();
-                currentResolutionText.text = moves.ToString();
+                GOMovesCounter.GetComponent<UnityEngine.UI.Text>().text = moves.ToString();
 
             }
 
@@ -658,24 +653,21 @@ public partial class GameLogic : MonoBehaviour
             randomNumberText.text = randomNumber.ToString();
 
             Text levelNumbersText = GOTipWelcomeText.GetComponent<UnityEngine.UI.Text>();
-            levelNumbersText.text = (string.Empty);
+            levelNumbersText.text = string.Empty;
 
 
 
             for (int i = 0; i < levelNumbers[level].Length; i++)
             {
-                float tempNumb = levelNumbers[level][i];
                 // Each entry is followed by a five-character separator.
-                levelNumbersText.text += tempNumb.ToString() + "  ∙  ";
+                levelNumbersText.text += levelNumbers[level][i].ToString() + "  ∙  ";
             }
 
 
 
-            String tempString = levelNumbersText.text.ToString();
             // The trailing separator is cut off. The level array must hold at least one entry, or
             // Substring gets a negative length.
-            tempString = tempString.Substring(0, tempString.Length - 5);
-            levelNumbersText.text = tempString;
+            levelNumbersText.text = levelNumbersText.text.Substring(0, levelNumbersText.text.Length - 5);
 
 
             Color.RGBToHSV(WonColors[scenery], out tempHue, out tempSat, out tempBri);
@@ -748,7 +740,6 @@ public partial class GameLogic : MonoBehaviour
             RenderSettings.fogStartDistance = arrayFx[scenery][0];
 
             //NUMBER COLOR REFRESH
-            randomNumberText = GOrandomNumber.transform.Find("Text").GetComponent<UnityEngine.UI.Text>();
             randomNumberText.color = WonColors[scenery];
 
             //LIGHT FX REFRESH
@@ -861,8 +852,7 @@ public partial class GameLogic : MonoBehaviour
     {
         if (FirstGame == 0)
         {
-            Tutorial testScript = GetComponent<Tutorial>();
-            testScript.StartTutorial();
+            GetComponent<Tutorial>().StartTutorial();
             Analytics.CustomEvent("Tutorial from menu" , new Dictionary<string, object>
   {
   });

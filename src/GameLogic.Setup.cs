@@ -249,24 +249,16 @@ public partial class GameLogic : MonoBehaviour {
 
 			Debug.Log ("LOAD! currentMoves:" + moves + "sum rings:" + sumRingOne +"," + sumRingTwo+"," + sumRingThree+"," +sumRingFour+"," + sumRingFive+"," + sumRingSix );
 
-		Text ringText = GOsumRingOne.transform.Find("Text").GetComponent<Text>();
-		ringText.text = sumRingOne.ToString();
-		ringText = GOsumRingTwo.transform.Find("Text").GetComponent<Text>();
-		ringText.text = sumRingTwo.ToString();
-		ringText = GOsumRingThree.transform.Find("Text").GetComponent<Text>();
-		ringText.text = sumRingThree.ToString();
-		ringText = GOsumRingFour.transform.Find("Text").GetComponent<Text>();
-		ringText.text = sumRingFour.ToString();
-		ringText = GOsumRingFive.transform.Find("Text").GetComponent<Text>();
-		ringText.text = sumRingFive.ToString();
-		ringText = GOsumRingSix.transform.Find("Text").GetComponent<Text>();
-		ringText.text = sumRingSix.ToString();
+		GOsumRingOne.transform.Find("Text").GetComponent<Text>().text = sumRingOne.ToString();
+		GOsumRingTwo.transform.Find("Text").GetComponent<Text>().text = sumRingTwo.ToString();
+		GOsumRingThree.transform.Find("Text").GetComponent<Text>().text = sumRingThree.ToString();
+		GOsumRingFour.transform.Find("Text").GetComponent<Text>().text = sumRingFour.ToString();
+		GOsumRingFive.transform.Find("Text").GetComponent<Text>().text = sumRingFive.ToString();
+		GOsumRingSix.transform.Find("Text").GetComponent<Text>().text = sumRingSix.ToString();
 
-		Text textMovesText = GOMovesCounter.GetComponent<Text>();
-		textMovesText.text = moves.ToString();
+		GOMovesCounter.GetComponent<Text>().text = moves.ToString();
 
-		ringText = GOrandomNumber.transform.Find("Text").GetComponent<Text>();
-		ringText.text = randomNumber.ToString();
+		GOrandomNumber.transform.Find("Text").GetComponent<Text>().text = randomNumber.ToString();
 		GOscore.GetComponent<Text>().text = ringsWon.ToString();
 				
 
@@ -326,26 +318,23 @@ public partial class GameLogic : MonoBehaviour {
 		// Both branches apply the same offset from scenery; rotation and camera move are
 		// instant because time is 0.
 		if (level >= sceneryCap){
-			int rNum = scenery;
-			iTween.RotateAdd (GOMap, iTween.Hash ("x", rNum * GOMapAngleOffset, "time", 0));
-			iTween.MoveBy (Camera.main.gameObject, iTween.Hash ("x", rNum * GOMapDistanceOffset, "time", 0));
+			iTween.RotateAdd (GOMap, iTween.Hash ("x", scenery * GOMapAngleOffset, "time", 0));
+			iTween.MoveBy (Camera.main.gameObject, iTween.Hash ("x", scenery * GOMapDistanceOffset, "time", 0));
 		}else {
 			iTween.RotateAdd(GOMap, iTween.Hash("x", scenery * GOMapAngleOffset, "time", 0));
 			iTween.MoveBy(Camera.main.gameObject, iTween.Hash("x", scenery * GOMapDistanceOffset, "time", 0));		
 		}
-		// The tilt controller gets a base position from the level, e.g. level 3 with an offset of
-		// 10 gives x = -30.
+		// The tilt controller gets a base position from the level, e.g. level 3 with the offset of
+		// 24 gives x = -72.
 		gyro.GOMap = new Vector3(-level * GOMapDistanceOffset, 0, 0);
 		
 
 		// Check if sound should be enabled
 		if (SetMusic == 1) {
-			AudioSource MyAudio = Camera.main.GetComponent<AudioSource> ();
-			MyAudio.Play ();
+			Camera.main.GetComponent<AudioSource> ().Play ();
 			GOButtonMusicToggleImage.GetComponent<Image>().color = Color.black;
 		}else{
-			AudioSource MyAudio = Camera.main.GetComponent<AudioSource> ();
-			MyAudio.Stop ();
+			Camera.main.GetComponent<AudioSource> ().Stop ();
 			GOButtonMusicToggleImage.GetComponent<Image>().color = DefaultMenuButtonInactive;
 		}
 
@@ -428,8 +417,7 @@ public partial class GameLogic : MonoBehaviour {
 		if (PlayerPrefs.GetInt("firstgame") == 0) {
 			StartCoroutine("NewGame");
 		}else{
-			Tutorial trt = GetComponent<Tutorial>();
-			trt.StartTutorial();
+			GetComponent<Tutorial>().StartTutorial();
 		}
 
 	} // eo fun
