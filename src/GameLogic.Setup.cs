@@ -203,7 +203,7 @@ public partial class GameLogic : MonoBehaviour {
 		// A stored move count of 0 means no game in progress, so a fresh game starts with 33 moves
 		// and the ring sums, won flags and labels are left untouched.
 		if (moves == 0){
-			moves = 33;
+			moves = movesStart;
 		}else{
 			sumRingOne = PlayerPrefs.GetInt ("currentRing1");
 			sumRingTwo = PlayerPrefs.GetInt ("currentRing2");
@@ -269,7 +269,7 @@ public partial class GameLogic : MonoBehaviour {
 	/// of taking the no-game path.
 	/// </summary>
 	void ResetSaveGame() {
-		PlayerPrefs.SetInt("currentMoves", 33);
+		PlayerPrefs.SetInt("currentMoves", movesStart);
 		PlayerPrefs.SetInt("currentRing1", 0);
 		PlayerPrefs.SetInt("currentRing2", 0);
 		PlayerPrefs.SetInt("currentRing3", 0);
