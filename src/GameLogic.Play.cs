@@ -159,7 +159,7 @@ public partial class GameLogic : MonoBehaviour
                 }
 
 
-                GOBcgGradientSky.GetComponent<UnityEngine.UI.Image>().color = Color.HSVToRGB(tempHue, tempSat, tempBri);
+                GOBcgGradientSky.GetComponent<Image>().color = Color.HSVToRGB(tempHue, tempSat, tempBri);
             }
 
             else if ((Input.GetTouch(0).deltaPosition.y > 2) && (Camera.main.fieldOfView == 34.1f))
@@ -180,7 +180,7 @@ public partial class GameLogic : MonoBehaviour
 
 
 
-                GOBcgGradientSky.GetComponent<UnityEngine.UI.Image>().color = Color.HSVToRGB(tempHue, tempSat, tempBri);
+                GOBcgGradientSky.GetComponent<Image>().color = Color.HSVToRGB(tempHue, tempSat, tempBri);
             }
         }
 
@@ -220,7 +220,7 @@ public partial class GameLogic : MonoBehaviour
             //ZOOM UI ICON/ZOOM MODE INDICATOR HIDE symbol
             if (Input.GetTouch(0).phase == TouchPhase.Began)
             {
-                GOButtonTakeScreenshot.transform.Find("ScreenshotIcon").GetComponent<UnityEngine.UI.Image>().CrossFadeAlpha(0.1f, 0.15f, false);
+                GOButtonTakeScreenshot.transform.Find("ScreenshotIcon").GetComponent<Image>().CrossFadeAlpha(0.1f, 0.15f, false);
 
             }
 
@@ -229,7 +229,7 @@ public partial class GameLogic : MonoBehaviour
             if (Input.GetTouch(0).phase == TouchPhase.Ended)
             {
                 gyro.enabled = PerformanceMode == 0;
-                GOButtonTakeScreenshot.transform.Find("ScreenshotIcon").GetComponent<UnityEngine.UI.Image>().CrossFadeAlpha(1f, 0.25f, false);
+                GOButtonTakeScreenshot.transform.Find("ScreenshotIcon").GetComponent<Image>().CrossFadeAlpha(1f, 0.25f, false);
 
                 // After a force-touch zoom, the drag angles are seeded from the zoomed view so the
                 // next drag doesn't snap back. X takes cameraOffsetY because that value was
@@ -619,12 +619,12 @@ public partial class GameLogic : MonoBehaviour
                 NewbieLevels = PlayerPrefs.GetInt("newbielevels");
                 level = NewbieLevels;
                 moves = movesStart;
-                GOMovesCounter.GetComponent<UnityEngine.UI.Text>().text = moves.ToString();
+                GOMovesCounter.GetComponent<Text>().text = moves.ToString();
             }
             else
             {
                 moves = movesStart;
-                GOMovesCounter.GetComponent<UnityEngine.UI.Text>().text = moves.ToString();
+                GOMovesCounter.GetComponent<Text>().text = moves.ToString();
 
             }
 
@@ -649,10 +649,10 @@ public partial class GameLogic : MonoBehaviour
             randomNumberNext = secondNumber;
             randomNumber = startNumber;
 
-            Text randomNumberText = GOrandomNumber.transform.Find("Text").GetComponent<UnityEngine.UI.Text>();
+            Text randomNumberText = GOrandomNumber.transform.Find("Text").GetComponent<Text>();
             randomNumberText.text = randomNumber.ToString();
 
-            Text levelNumbersText = GOTipWelcomeText.GetComponent<UnityEngine.UI.Text>();
+            Text levelNumbersText = GOTipWelcomeText.GetComponent<Text>();
             levelNumbersText.text = string.Empty;
 
 
@@ -679,16 +679,16 @@ public partial class GameLogic : MonoBehaviour
 
             StartColor = Color.HSVToRGB(tempHue, tempSat, tempBri);
 
-            GOsumRingOne.GetComponent<UnityEngine.UI.Image>().color = StartColor;
-            GOsumRingTwo.GetComponent<UnityEngine.UI.Image>().color = StartColor;
-            GOsumRingThree.GetComponent<UnityEngine.UI.Image>().color = StartColor;
-            GOsumRingFour.GetComponent<UnityEngine.UI.Image>().color = StartColor;
-            GOsumRingFive.GetComponent<UnityEngine.UI.Image>().color = StartColor;
-            GOsumRingSix.GetComponent<UnityEngine.UI.Image>().color = StartColor;
+            GOsumRingOne.GetComponent<Image>().color = StartColor;
+            GOsumRingTwo.GetComponent<Image>().color = StartColor;
+            GOsumRingThree.GetComponent<Image>().color = StartColor;
+            GOsumRingFour.GetComponent<Image>().color = StartColor;
+            GOsumRingFive.GetComponent<Image>().color = StartColor;
+            GOsumRingSix.GetComponent<Image>().color = StartColor;
 
-            GOMovesLabel.GetComponent<UnityEngine.UI.Text>().color = StartColor;
-            GONumbersLabel.GetComponent<UnityEngine.UI.Text>().color = StartColor;
-            TextMenuLabel.GetComponent<UnityEngine.UI.Text>().color = StartColor;
+            GOMovesLabel.GetComponent<Text>().color = StartColor;
+            GONumbersLabel.GetComponent<Text>().color = StartColor;
+            TextMenuLabel.GetComponent<Text>().color = StartColor;
 
             if (Newbie == 0)
             {
@@ -701,18 +701,18 @@ public partial class GameLogic : MonoBehaviour
 
 
 
-            TextScoreLabel.GetComponent<UnityEngine.UI.Text>().color = WonColors[scenery];
-            GOscore.GetComponent<UnityEngine.UI.Text>().color = WonColors[scenery];
-            GOMovesCounter.GetComponent<UnityEngine.UI.Text>().color = WonColors[scenery];
+            TextScoreLabel.GetComponent<Text>().color = WonColors[scenery];
+            GOscore.GetComponent<Text>().color = WonColors[scenery];
+            GOMovesCounter.GetComponent<Text>().color = WonColors[scenery];
 
-            GOSumIndicator.GetComponent<UnityEngine.UI.Image>().color = WonColors[scenery];
+            GOSumIndicator.GetComponent<Image>().color = WonColors[scenery];
 
             WonColor = WonColors[scenery];
 
-            GOBcgGradientSky.GetComponent<UnityEngine.UI.Image>().color = WonColors[scenery];
+            GOBcgGradientSky.GetComponent<Image>().color = WonColors[scenery];
 
             // The hue swipe in the panorama starts from this colour.
-            presentBcgColor = GOBcgGradientSky.GetComponent<UnityEngine.UI.Image>().color;
+            presentBcgColor = GOBcgGradientSky.GetComponent<Image>().color;
 
 
             //SetDayNightCycle
@@ -728,10 +728,10 @@ public partial class GameLogic : MonoBehaviour
 
 
             // UI refresh (ICONS, TEXTS)
-            GOMenuButtonIcon.GetComponent<UnityEngine.UI.Image>().color = WonColors[scenery];
-            GOTipWelcomeText.GetComponent<UnityEngine.UI.Text>().color = WonColors[scenery];
-            GOPanoramaIcon.GetComponent<UnityEngine.UI.Image>().color = WonColors[scenery];
-            GOQInstrButtonIcon.GetComponent<UnityEngine.UI.Image>().color = WonColors[scenery];
+            GOMenuButtonIcon.GetComponent<Image>().color = WonColors[scenery];
+            GOTipWelcomeText.GetComponent<Text>().color = WonColors[scenery];
+            GOPanoramaIcon.GetComponent<Image>().color = WonColors[scenery];
+            GOQInstrButtonIcon.GetComponent<Image>().color = WonColors[scenery];
             // UI REFRESH END
 
 
@@ -777,7 +777,7 @@ public partial class GameLogic : MonoBehaviour
             // Timeline: the mask fades from 1 s to 2 s and is hidden at 2 s. The title swaps for
             // the "great" banner at 3 s, while the 4 s title and camera tweens run on.
             yield return new WaitForSeconds(1);
-            GOBcgIntroMask.GetComponent<UnityEngine.UI.Image>().CrossFadeAlpha(0f, 1f, false);
+            GOBcgIntroMask.GetComponent<Image>().CrossFadeAlpha(0f, 1f, false);
 
             yield return new WaitForSeconds(1);
             GOBcgIntroMask.SetActive(false);
@@ -822,7 +822,7 @@ public partial class GameLogic : MonoBehaviour
             yield return new WaitForSeconds(0.25f);
         }
 
-        GOTipWelcomeTextHelper.GetComponent<UnityEngine.UI.Text>().text = textTapToStart;
+        GOTipWelcomeTextHelper.GetComponent<Text>().text = textTapToStart;
 
         for (int ring = 1; ring <= 6; ring++)
         {
@@ -912,7 +912,7 @@ public partial class GameLogic : MonoBehaviour
         iTween.ScaleFrom(GOrandomNumberNext, Vector3.one * 0.005f, 0.64f);
         iTween.MoveFrom(GOrandomNumberNext, GOIndicator.transform.position, 0.64f);
 
-        Text randomNumberText = GOrandomNumber.transform.Find("Text").GetComponent<UnityEngine.UI.Text>();
+        Text randomNumberText = GOrandomNumber.transform.Find("Text").GetComponent<Text>();
 
         // Once six rings are won, a blank space replaces the number.
         if (ringsWon >= 6)
@@ -923,7 +923,7 @@ public partial class GameLogic : MonoBehaviour
         else
         {
             randomNumberText.text = randomNumber.ToString();
-            GOrandomNumberNext.transform.Find("Text").GetComponent<UnityEngine.UI.Text>().text = randomNumberNext.ToString();
+            GOrandomNumberNext.transform.Find("Text").GetComponent<Text>().text = randomNumberNext.ToString();
         }
 
 
@@ -1072,7 +1072,7 @@ public partial class GameLogic : MonoBehaviour
 
     void ShowRing(int ring)
     {
-        RingObject(ring).transform.Find("Text").GetComponent<UnityEngine.UI.Text>().text = RingSum(ring).ToString();
+        RingObject(ring).transform.Find("Text").GetComponent<Text>().text = RingSum(ring).ToString();
     }
 
     public IEnumerator FeedNumberIE(int ring)
@@ -1116,21 +1116,21 @@ public partial class GameLogic : MonoBehaviour
             RingSum(ring) = sumBefore;
             moves = movesBefore;
             GOBadMove.SetActive(true);
-            GOBadMove.GetComponent<UnityEngine.UI.Text>().text = textOhNoNewbie;
+            GOBadMove.GetComponent<Text>().text = textOhNoNewbie;
             justRandomNumber = randomNumber;
             anotherChance = 1;
             RandomNumberGenerator(level);
         }
 
         ShowRing(ring);
-        GOMovesCounter.GetComponent<UnityEngine.UI.Text>().text = moves.ToString();
+        GOMovesCounter.GetComponent<Text>().text = moves.ToString();
 
         if (equalNumbers)
         {
             if (Newbie == 0)
             {
                 GOBadMove.SetActive(true);
-                GOBadMove.GetComponent<UnityEngine.UI.Text>().text = textOhNo;
+                GOBadMove.GetComponent<Text>().text = textOhNo;
                 BadNumber = RingSum(ring).ToString();
                 GameOver();
             }
@@ -1152,7 +1152,7 @@ public partial class GameLogic : MonoBehaviour
 
         foreach (int won in coloured)
         {
-            RingObject(won).GetComponent<UnityEngine.UI.Image>().color = WonColor;
+            RingObject(won).GetComponent<Image>().color = WonColor;
             if (!RingWon(won))
             {
                 ringsWon++;
@@ -1184,14 +1184,14 @@ public partial class GameLogic : MonoBehaviour
         if (coloured.Count > 0)
         {
             GOGreat.SetActive(true);
-            GOGreat.GetComponent<UnityEngine.UI.Text>().text = coloured.Count > 1 ? textNice : textGreat;
-            GOscore.GetComponent<UnityEngine.UI.Text>().text = ringsWon.ToString();
-            GOMovesCounter.GetComponent<UnityEngine.UI.Text>().text = moves.ToString();
+            GOGreat.GetComponent<Text>().text = coloured.Count > 1 ? textNice : textGreat;
+            GOscore.GetComponent<Text>().text = ringsWon.ToString();
+            GOMovesCounter.GetComponent<Text>().text = moves.ToString();
         }
 
         if (ringsWon >= 6)
         {
-            GOGreat.GetComponent<UnityEngine.UI.Text>().text = textCongrats;
+            GOGreat.GetComponent<Text>().text = textCongrats;
             score += scoreL;
             MakeBtnsNonInteractable();
 
@@ -1256,8 +1256,8 @@ public partial class GameLogic : MonoBehaviour
     {
         MakeBtnsNonInteractable();
         GOGameOver.SetActive(true);
-        GOGameOver.GetComponent<UnityEngine.UI.Text>().text = textTapToContinue;
-        GOGOscore.GetComponent<UnityEngine.UI.Text>().text = score.ToString();
+        GOGameOver.GetComponent<Text>().text = textTapToContinue;
+        GOGOscore.GetComponent<Text>().text = score.ToString();
 
         int[] best = { PlayerPrefs.GetInt("score1"), PlayerPrefs.GetInt("score2"), PlayerPrefs.GetInt("score3"), score };
         GONewRecord.SetActive(score > best[0]);
